@@ -1,0 +1,18 @@
+using UnityEngine;
+using UnityEngine.Advertisements;
+
+
+
+
+
+
+/// <summary>
+/// An empty component whose constructor sets nothing.
+/// </summary>
+public class AdsLauncher : MonoBehaviour {
+
+    public AdsLauncher()
+    {
+    }
+
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class ChangeFrontCamera : MonoBehaviour
+{
+    private void Start()
+    {
+    }
+}

@@ -1,0 +1,17 @@
+using UnityEngine;
+
+public class FollowTarget : MonoBehaviour
+{
+    public Transform target;
+
+    public Vector3 offset = new Vector3(0, 7.5f, 0);
+
+    /// <summary>
+    /// Runs after Update, so it uses the target's position after this frame's movement; rotation
+    /// stays unchanged.
+    /// </summary>
+    void LateUpdate()
+    {
+        transform.position = target.position + offset;
+    }
+}

@@ -1,0 +1,56 @@
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.UI; using UnityEngine.SceneManagement;
+
+public class LoadTargetScene : MonoBehaviour
+{
+    /// <summary>
+    /// -1 loads the track stored in selecedMap after a one-second delay. 0 loads at once. Any other
+    /// index outside the build list is ignored.
+    /// </summary>
+    public void LoadSceneNum(int num)
+    {
+        if (num == -1)  //random level
+        {
+            numm = num;
+            StartCoroutine(Example());
+        }
+        else if(num==0)
+        {
+            LoadingScreenManager.LoadScene(num);
+        }
+        else if (num < 0 || num >= SceneManager.sceneCountInBuildSettings)  //undefined levels (bulunmayan index)
+        {
+            return;
+        }
+        else    //start selected level
+        {
+            LoadingScreenManager.LoadScene(num);
+        }
+    }
+
+    public SelectMap selecedMap;
+    private int numm;
+    IEnumerator Example()
+    {
+        // The button is disabled for half a second so that a second tap cannot start another load.
+        yield return new WaitForSeconds(1);
+        GetComponent<Button>().interactable = false;
+        StartCoroutine(OnIntercactable());
+        // The index is read after the delay, so a map selected during that second is still used.
+        numm = selecedMap.selecetMap;
+        LoadingScreenManager.LoadScene(numm);
+
+    }
+
+    IEnumerator OnIntercactable() {
+        yield return new WaitForSeconds(0.5f);
+        GetComponent<Button>().interactable = true;
+    }
+
+    public void RestartLevel()
+    {
+        SceneManager.LoadScene(SceneManager.GetActiveScene().name);
+    }
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// Has no members and adds no behaviour when attached.
+/// </summary>
+public class SavePlayerCar : MonoBehaviour
+{
+}

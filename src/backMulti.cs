@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// Has no members; attaching it changes nothing.
+/// </summary>
+public class backMulti : MonoBehaviour
+{
+}
