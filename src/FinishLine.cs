@@ -49,6 +49,7 @@ public class FinishLine : MonoBehaviour {
 
     private void doFinishLine(CarHandler crossedCar)
     {
+        crossedCar.Timer.TurnOff();
     }
 
     private int howManyPointsShouldCrossToComplete()
