@@ -73,11 +73,8 @@ namespace UnityEngine
             {
                 foreach (string line in lines)
                 {
-                    List<string> words = Words(line);
-                    if (words.Count == 0) continue;
-                    if (words[0] == "new") names[words[1]] = null;
                     if (!reader.Run(line)) throw new FormatException("not a prefab command: " + line);
-                    if (words[0] == "new") names[words[1]] = reader.created;
+                    if (reader.created != null) names[reader.created.name] = reader.created;
                 }
             }
             finally
