@@ -22,7 +22,7 @@ public class Counter : MonoBehaviour
     public float xTime = 50f;
     bool gameMod;
     private bool temp = true;
-    public bool isWinTheGame = true;
+    public bool isWinTheGame = false;
     private float seconds;
     private bool isFinishGame;
     bool temmp = false;

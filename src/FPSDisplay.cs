@@ -15,11 +15,10 @@ public class FPSDisplay : MonoBehaviour
         int w = Screen.width, h = Screen.height;
         GUIStyle style = new GUIStyle();
 
-        // The box is 2% of the screen height and the font is 20% of it. At 1080 px that is a 21 px
-        // box and a 216 px font.
+        // The box and the font are both 2% of the screen height: 21 px at 1080 px.
         Rect rect = new Rect(0, 0, w, h * 2 / 100);
         style.alignment = TextAnchor.UpperLeft;
-        style.fontSize = h * 2 / 10;
+        style.fontSize = h * 2 / 100;
         style.normal.textColor = new Color(0.0f, 0.0f, 0.5f, 1.0f);
         float msec = deltaTime * 1000.0f;
         float fps = 1.0f / deltaTime;

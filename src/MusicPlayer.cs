@@ -5,8 +5,8 @@ public class MusicPlayer : MonoBehaviour {
     
 
     void Start() {
-        // Integer Random.Range excludes its upper bound, so only sources 0 to 3 can start, four
+        // Integer Random.Range excludes its upper bound, so any of the sources can start, four
         // seconds after load.
-        list[Random.Range(0,4)].PlayDelayed(4f);
+        list[Random.Range(0,list.Length)].PlayDelayed(4f);
     }
 }

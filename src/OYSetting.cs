@@ -131,6 +131,8 @@ public class OYSetting : MonoBehaviour
 
 
 
+		musicPlayer.clip = musicClip;
+
 		// On first run music defaults to on; the check below then runs Play again with the same
 		// values.
 		if (!PlayerPrefs.HasKey ("music"))
@@ -186,10 +188,6 @@ public class OYSetting : MonoBehaviour
 			}
 	
 		}
-
-		// The clip is assigned after the Play calls above, so those calls play whatever clip the
-		// source already held.
-		musicPlayer.clip = musicClip;
 	}
 
 	public void SubmitSliderSetting ()

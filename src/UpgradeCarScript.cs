@@ -1431,7 +1431,7 @@ public class UpgradeCarScript : MonoBehaviour
 
         else if (currentCar == 1)
         {
-            // Car 1 labels: acceleration 2500, 3000, 3500; speed 2000, 2500, 3000; brake 2000,
+            // Car 1 labels: acceleration 2500, 3000, 3500; speed 1500, 2000, 2500; brake 2000,
             // 2500, 3000; nitro 3000.
             if (PlayerPrefs.GetInt("upgradeAcceleration1") == 0)
             {
@@ -1517,16 +1517,16 @@ public class UpgradeCarScript : MonoBehaviour
 
             if (PlayerPrefs.GetInt("upgradeSpeed1") == 0)
             {
-                maxSpeedUpgradeButton.text = "2000$";
+                maxSpeedUpgradeButton.text = "1500$";
             }
             else if (PlayerPrefs.GetInt("upgradeSpeed1") == 1)
             {
-                maxSpeedUpgradeButton.text = "2500$";
+                maxSpeedUpgradeButton.text = "2000$";
                 UseLerp(maxSpeedImage, 0.333f);
             }
             else if (PlayerPrefs.GetInt("upgradeSpeed1") == 2)
             {
-                maxSpeedUpgradeButton.text = "3000$";
+                maxSpeedUpgradeButton.text = "2500$";
                 UseLerp(maxSpeedImage, 0.666f);
             }
             else if (PlayerPrefs.GetInt("upgradeSpeed1") == 3)
@@ -1568,7 +1568,8 @@ public class UpgradeCarScript : MonoBehaviour
 
         else if (currentCar == 2)
         {
-            // Car 2 labels: acceleration, speed and brake all 2500, 3000, 3500; nitro 4000.
+            // Car 2 labels: acceleration and brake 2500, 3000, 3500; speed 2000, 2500, 3000; nitro
+            // 4000.
             if (PlayerPrefs.GetInt("upgradeAcceleration2") == 0)
             {
                 acceloImage.fillAmount = 0f;
@@ -1653,16 +1654,16 @@ public class UpgradeCarScript : MonoBehaviour
 
             if (PlayerPrefs.GetInt("upgradeSpeed2") == 0)
             {
-                maxSpeedUpgradeButton.text = "2500$";
+                maxSpeedUpgradeButton.text = "2000$";
             }
             else if (PlayerPrefs.GetInt("upgradeSpeed2") == 1)
             {
-                maxSpeedUpgradeButton.text = "3000$";
+                maxSpeedUpgradeButton.text = "2500$";
                 UseLerp(maxSpeedImage, 0.333f);
             }
             else if (PlayerPrefs.GetInt("upgradeSpeed2") == 2)
             {
-                maxSpeedUpgradeButton.text = "3500$";
+                maxSpeedUpgradeButton.text = "3000$";
                 UseLerp(maxSpeedImage, 0.666f);
             }
             else if (PlayerPrefs.GetInt("upgradeSpeed2") == 3)
@@ -2115,7 +2116,7 @@ public class UpgradeCarScript : MonoBehaviour
 
         else if (currentCar == 6)
         {
-            // Car 6 labels: acceleration 5000, 5500, 6000; speed 4500, 5000, 5500; brake 4500,
+            // Car 6 labels: acceleration 5000, 5500, 6000; speed 4000, 4500, 5000; brake 4500,
             // 5000, 5500; nitro 8000.
             if (PlayerPrefs.GetInt("upgradeAcceleration6") == 0)
             {
@@ -2201,16 +2202,16 @@ public class UpgradeCarScript : MonoBehaviour
 
             if (PlayerPrefs.GetInt("upgradeSpeed6") == 0)
             {
-                maxSpeedUpgradeButton.text = "4500$";
+                maxSpeedUpgradeButton.text = "4000$";
             }
             else if (PlayerPrefs.GetInt("upgradeSpeed6") == 1)
             {
-                maxSpeedUpgradeButton.text = "5000$";
+                maxSpeedUpgradeButton.text = "4500$";
                 UseLerp(maxSpeedImage, 0.333f);
             }
             else if (PlayerPrefs.GetInt("upgradeSpeed6") == 2)
             {
-                maxSpeedUpgradeButton.text = "5500$";
+                maxSpeedUpgradeButton.text = "5000$";
                 UseLerp(maxSpeedImage, 0.666f);
             }
             else if (PlayerPrefs.GetInt("upgradeSpeed6") == 3)
@@ -2252,7 +2253,8 @@ public class UpgradeCarScript : MonoBehaviour
 
         else if (currentCar == 7)
         {
-            // Car 7 labels: acceleration, speed and brake all 5000, 5500, 6000; nitro 9000.
+            // Car 7 labels: acceleration and brake 5000, 5500, 6000; speed 4500, 5000, 5500; nitro
+            // 9000.
             if (PlayerPrefs.GetInt("upgradeAcceleration7") == 0)
             {
                 acceloImage.fillAmount = 0f;
@@ -2337,16 +2339,16 @@ public class UpgradeCarScript : MonoBehaviour
 
             if (PlayerPrefs.GetInt("upgradeSpeed7") == 0)
             {
-                maxSpeedUpgradeButton.text = "5000$";
+                maxSpeedUpgradeButton.text = "4500$";
             }
             else if (PlayerPrefs.GetInt("upgradeSpeed7") == 1)
             {
-                maxSpeedUpgradeButton.text = "5500$";
+                maxSpeedUpgradeButton.text = "5000$";
                 UseLerp(maxSpeedImage, 0.333f);
             }
             else if (PlayerPrefs.GetInt("upgradeSpeed7") == 2)
             {
-                maxSpeedUpgradeButton.text = "6000$";
+                maxSpeedUpgradeButton.text = "5500$";
                 UseLerp(maxSpeedImage, 0.666f);
             }
             else if (PlayerPrefs.GetInt("upgradeSpeed7") == 3)
