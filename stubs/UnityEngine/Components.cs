@@ -125,8 +125,21 @@ namespace UnityEngine
 
     public class AudioSource : Behaviour
     {
-        public AudioClip clip;
+        private AudioClip playing;
+
         public float volume = 1;
+
+        // A new clip stops what the source was playing.
+        public AudioClip clip
+        {
+            get { return playing; }
+            set
+            {
+                if (value != playing) isPlaying = false;
+                playing = value;
+            }
+        }
+
         public bool isPlaying { get; private set; }
 
         // A disabled source does not play, as in Unity.
