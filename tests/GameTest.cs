@@ -32,8 +32,7 @@ public abstract class GameTest : IDisposable
         int from = output.GetStringBuilder().Length;
         host.Run(commands);
         string said = output.ToString().Substring(from);
-        Assert.DoesNotContain("error:", said);
-        Assert.DoesNotContain("exception:", said);
+        Assert.False(said.Contains("error:") || said.Contains("exception:"), said);
     }
 
     protected static GameObject Obj(string name) { return Engine.Find(name); }
