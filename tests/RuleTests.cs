@@ -270,6 +270,6 @@ set Clock Counter.rank3Money 300
     public void FrameRateLabelFontIsSizedLikeItsBox()
     {
         Run("new Fps\nadd Fps FPSDisplay\nrun 0.02");
-        Assert.Contains("height:21.00) font 21", Output);
+        Assert.Contains("height:21.00) font 21\n", Output.Replace("\r", ""));
     }
 }
