@@ -83,7 +83,7 @@ namespace UnityEngine
 
         private static bool Serialized(FieldInfo f)
         {
-            if (f.IsInitOnly || (f.Attributes & FieldAttributes.NotSerialized) != 0) return false;
+            if (f.IsInitOnly || f.IsDefined(typeof(NonSerializedAttribute))) return false;
             if (!f.IsPublic && f.GetCustomAttribute<SerializeField>() == null) return false;
             Type t = f.FieldType;
             if (t.IsArray) t = t.GetElementType();
@@ -294,7 +294,7 @@ namespace UnityEngine
             {
                 foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                 {
-                    if ((engineType && (f.Attributes & FieldAttributes.NotSerialized) == 0) || Serialized(f)) f.SetValue(to, Remap(f.GetValue(from), map));
+                    if ((engineType && !f.IsDefined(typeof(NonSerializedAttribute))) || Serialized(f)) f.SetValue(to, Remap(f.GetValue(from), map));
                 }
             }
         }
