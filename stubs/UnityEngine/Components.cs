@@ -7,8 +7,6 @@ namespace UnityEngine
 {
     public class Collider : Component
     {
-        public bool isTrigger;
-
         public Rigidbody attachedRigidbody
         {
             get
@@ -258,20 +256,14 @@ namespace UnityEngine
         public static void DrawSphere(Vector3 center, float radius) { Console.WriteLine("gizmo sphere " + center + " r " + radius); }
     }
 
-    public class PropertyAttribute : Attribute { }
-
-    public class HeaderAttribute : PropertyAttribute
+    public class HeaderAttribute : Attribute
     {
-        public readonly string header;
-
-        public HeaderAttribute(string header) { this.header = header; }
+        public HeaderAttribute(string header) { }
     }
 
-    public class SpaceAttribute : PropertyAttribute
+    public class SpaceAttribute : Attribute
     {
-        public readonly float height;
-
-        public SpaceAttribute(float height) { this.height = height; }
+        public SpaceAttribute(float height) { }
     }
 
     public class HideInInspector : Attribute { }

@@ -444,7 +444,7 @@ namespace UnityEngine
         }
     }
 
-    public enum KeyCode { None, A, D, Q, S, W, LeftShift, LeftControl }
+    public enum KeyCode { A, D, Q, S, W, LeftShift, LeftControl }
 
     public static class Input
     {

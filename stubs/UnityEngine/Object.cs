@@ -218,9 +218,7 @@ namespace UnityEngine
         internal string invokeMethod;
     }
 
-    public class YieldInstruction { }
-
-    public sealed class WaitForSeconds : YieldInstruction
+    public sealed class WaitForSeconds
     {
         internal float seconds;
 

@@ -65,10 +65,7 @@ namespace UnityEngine.UI
         public bool isOn = true;
     }
 
-    public class Slider : Selectable
-    {
-        public float value;
-    }
+    public class Slider : Selectable { }
 
     public class InputField : Selectable
     {
