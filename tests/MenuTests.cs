@@ -294,17 +294,18 @@ run 0.02
         Assert.Equal(1, PlayerPrefs.GetInt("Accelo"));
     }
 
-    private static string Labels()
+    // An inactive xmlReader with every label and a LanguageChooser, as the menu holds them.
+    public static string Reader(string dictionary)
     {
         var fields = typeof(xmlReader).GetFields().Where(f => f.FieldType == typeof(Text)).Select(f => f.Name).ToArray();
-        return Fields("Reader", "xmlReader", "Text", fields);
+        return "new Reader\nactive Reader false\nadd Reader xmlReader\nset Reader xmlReader.dictionary " + dictionary + "\n"
+            + Fields("Reader", "xmlReader", "Text", fields) + "new Chooser\nadd Chooser LanguageChooser\nset Chooser LanguageChooser.reader @Reader\nset Reader xmlReader.lc @Chooser\n";
     }
 
     [Fact]
     public void LanguageIsRestoredAtStartAndChosenFromTheButtons()
     {
-        Run("pref language 1\nnew Reader\nactive Reader false\nadd Reader xmlReader\nset Reader xmlReader.dictionary res:Dictionary\n"
-            + Labels() + "new Chooser\nadd Chooser LanguageChooser\nset Chooser LanguageChooser.reader @Reader\nset Reader xmlReader.lc @Chooser\nactive Reader true\nrun 0.02");
+        Run("pref language 1\n" + Reader("res:Dictionary") + "active Reader true\nrun 0.02");
         Assert.Equal("Spielen", Label("playBtn"));
         Assert.Equal("Deutsch", Get<xmlReader>("Reader").languageName);
         Run("call Chooser LanguageChooser.SelectFrench");

@@ -216,17 +216,10 @@ set Clock Counter.rank3Money 300
         Assert.Equal("", Label("Text2"));
     }
 
-    private static string Reader(string dictionary)
-    {
-        var fields = typeof(xmlReader).GetFields().Where(f => f.FieldType == typeof(Text)).Select(f => f.Name).ToArray();
-        return "new Reader\nactive Reader false\nadd Reader xmlReader\nset Reader xmlReader.dictionary " + dictionary + "\n"
-            + Fields("Reader", "xmlReader", "Text", fields) + "new Chooser\nadd Chooser LanguageChooser\nset Chooser LanguageChooser.reader @Reader\nset Reader xmlReader.lc @Chooser\n";
-    }
-
     [Fact]
     public void FirstLaunchSavesTurkishAndKeepsTheInspectorLanguageForNow()
     {
-        Run(Reader("res:Dictionary") + "set Reader xmlReader.currentLanguage 2\nactive Reader true\nrun 0.02");
+        Run(MenuTests.Reader("res:Dictionary") + "set Reader xmlReader.currentLanguage 2\nactive Reader true\nrun 0.02");
         Assert.Equal(10, PlayerPrefs.GetInt("language"));
         Assert.Equal("Jugar", Label("playBtn"));
         Run("call Reader xmlReader.CallDictionary 10");
@@ -237,7 +230,7 @@ set Clock Counter.rank3Money 300
     [Fact]
     public void MissingDictionaryKeyBlanksItsLabel()
     {
-        Run(Reader("null") + "set playBtn Text.text old");
+        Run(MenuTests.Reader("null") + "set playBtn Text.text old");
         Get<xmlReader>("Reader").dictionary = new TextAsset { text = "<languages><language><name>Bare</name><garage>Hangar</garage></language></languages>" };
         Run("set Reader xmlReader.currentLanguage 0\nactive Reader true\nrun 0.02");
         Assert.Equal("", Label("playBtn"));

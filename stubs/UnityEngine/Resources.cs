@@ -59,7 +59,7 @@ namespace UnityEngine
     public class ObjectCommands
     {
         private readonly Func<string, GameObject> find;
-        private GameObject first;
+        private GameObject first, created;
 
         public ObjectCommands(Func<string, GameObject> find) { this.find = find; }
 
@@ -83,8 +83,6 @@ namespace UnityEngine
             }
             return reader.first;
         }
-
-        private GameObject created;
 
         // Carries out one line; false when it is not one of these commands.
         public bool Run(string line)
