@@ -243,7 +243,7 @@ run 0.02
         Assert.Equal("Deniz", PlayerPrefs.GetString("PlayerName"));
         Assert.Equal("Deniz", Label("Shown"));
         Assert.True(Obj("Tick").activeSelf);
-        Run("run 5.1");
+        Run("run 1\nactive Settings false\nrun 4.1");
         Assert.False(Obj("Tick").activeSelf);
     }
 

@@ -345,8 +345,10 @@ namespace UnityEngine
                     Call(b, "Start");
                 }
             }
-            if (Time.timeScale > 0)
+            // Physics steps come every fixedDeltaTime of scaled time, none while time stands still.
+            while (Time.fixedDeltaTime > 0 && Time.fixedTime + Time.fixedDeltaTime <= Time.time)
             {
+                Time.fixedTime += Time.fixedDeltaTime;
                 inFixedUpdate = true;
                 Broadcast("FixedUpdate");
                 foreach (Collider[] pair in staying.ToArray()) Contact(pair[0], pair[1], "OnTriggerStay");
@@ -356,7 +358,8 @@ namespace UnityEngine
             foreach (Coroutine co in routines.ToArray())
             {
                 if (!routines.Contains(co) || co.resumeFrame > frame || co.resumeTime > Time.time) continue;
-                if (co.owner.destroyed || !co.owner.gameObject.activeInHierarchy) routines.Remove(co);
+                // Deactivating an object stops its coroutines; its Invokes still come.
+                if (co.owner.destroyed || (co.invokeMethod == null && !co.owner.gameObject.activeInHierarchy)) routines.Remove(co);
                 else Step(co);
             }
             Broadcast("LateUpdate");
@@ -422,6 +425,7 @@ namespace UnityEngine
     public static class Time
     {
         private static float scaledTime, frameDelta;
+        internal static float fixedTime;
 
         public static float timeScale = 1;
         public static float fixedDeltaTime = Engine.FrameStep;
@@ -438,7 +442,7 @@ namespace UnityEngine
 
         internal static void Reset()
         {
-            scaledTime = frameDelta = 0;
+            scaledTime = frameDelta = fixedTime = 0;
             timeScale = 1;
             fixedDeltaTime = Engine.FrameStep;
         }
