@@ -172,14 +172,6 @@ move Wall 0,-100,0
 add Wall MeshRenderer
 add Wall Collider
 add Wall RoadWall
-new Lead
-tag Lead Player
-add Lead Rigidbody
-add Lead Collider
-add Lead CarHandler
-new LeadLabel Lead
-add LeadLabel PositionLabelController
-set Lead CarHandler.PosLabelController @LeadLabel
 new Rival
 add Rival Rigidbody
 add Rival Collider
@@ -197,27 +189,27 @@ set Track RoadPositionSystem.directionForTheFinishCheckPoint @End
 set Track RoadPositionSystem.colliderPrefab @Wall
 set Track RoadPositionSystem.positionLabels [first second]
 set Track RoadPositionSystem.positionNumber @Place
-move Lead 0,0,5
-move Rival 0,0,2
+move Rival 0,0,8
 ";
 
     [Fact]
     public void PositionsFollowTheWallsPassedAndTheFinishStopsTheTimer()
     {
-        Run(Track + "new Hud\nadd Hud UIHandler\n" + Fields("Hud", "UIHandler", "Text", "currentTime", "bestTime", "totalTime", "numberOfCompletedLaps", "listOfRacingCars") + "run 1.1");
-        Assert.Equal("1", Label("Place"));
-        Assert.Equal("first", Get<SpriteRenderer>("LeadLabel").sprite.name);
-        Assert.StartsWith("Current time: 0:01:", Label("currentTime"));
-        Run("enter Rival Wall(Clone)2\n" + Cross("Rival", "Wall(Clone)1") + "run 0.02");
-        Assert.Equal(1, Get<CarHandler>("Rival").numbersOfCrossedTheCheckPoint);
+        Run(Player + Track + Race + "new Times\nadd Times UIHandler\n" + Fields("Times", "UIHandler", "Text", "currentTime", "bestTime", "totalTime", "numberOfCompletedLaps", "listOfRacingCars") + "run 1.1");
         Assert.Equal("2", Label("Place"));
-        Assert.Equal("first", Get<SpriteRenderer>("RivalLabel").sprite.name);
-        Assert.Equal("0 Rival\n1 Lead\n", Label("listOfRacingCars"));
-        Run(Cross("Lead", "Wall(Clone)1", "Wall(Clone)2", "Wall(Clone)3") + "run 0.02");
+        Assert.Equal("second", Get<SpriteRenderer>("PositionLabel").sprite.name);
+        Assert.StartsWith("Current time: 0:01:", Label("currentTime"));
+        Run("enter Ayla Wall(Clone)2\n" + Cross("Ayla", "Wall(Clone)1") + "run 0.02");
+        Assert.Equal(1, Get<CarHandler>("Ayla").numbersOfCrossedTheCheckPoint);
+        Assert.Equal("1", Label("Place"));
+        Assert.Equal("first", Get<SpriteRenderer>("PositionLabel").sprite.name);
+        Assert.Equal("second", Get<SpriteRenderer>("RivalLabel").sprite.name);
+        Assert.Equal("0 Ayla\n1 Rival\n", Label("listOfRacingCars"));
+        Run(Cross("Ayla", "Wall(Clone)2", "Wall(Clone)3") + "run 0.02");
         string total = Label("totalTime");
         Run("run 1");
         Assert.Equal(total, Label("totalTime"));
-        Assert.Equal(3, Get<CarHandler>("Lead").numbersOfCrossedTheCheckPoint);
+        Assert.Equal(3, Get<CarHandler>("Ayla").numbersOfCrossedTheCheckPoint);
     }
 
     [Fact]
@@ -256,7 +248,8 @@ move Rival 0,0,2
     [Fact]
     public void StuckCarIsMovedToTheNearestRestartPoint()
     {
-        Run(Player + "load 3\n" + Race + "new Side\ntag Side Sideway\nadd Side Collider\nrun 0.1\nmove Ayla 5,0,190\nstay Ayla Side\nrun 2.9");
+        Run(Player + "load 3\n" + Race + "new Side\ntag Side Sideway\nadd Side Collider\nnew Menu\nactive Menu false\nnew Pause\nadd Pause PauseGame\nset Pause PauseGame.menu @Menu\nrun 0.1\n"
+            + "call Pause PauseGame.PauseGameFunction\ncall Pause PauseGame.PauseGameFunction\nmove Ayla 5,0,190\nstay Ayla Side\nrun 2.9");
         Assert.Equal(new Vector3(5, 0, 190), Obj("Ayla").transform.position);
         Run("run 0.2\nexit Ayla Side");
         Assert.Equal(new Vector3(0, 0, 200), Obj("Ayla").transform.position);
