@@ -187,7 +187,7 @@ public class AiCarScript : MonoBehaviour {
 		pos += sensorCikis.forward * frontSensorStarPoint;
 		pos2 = new Vector3 (sensorCikis2.position.x, sensorCikis2.position.y, sensorCikis2.position.z);
 		pos2 += sensorCikis2.forward * frontSensorStarPoint;
-		if (Physics.Raycast (pos, transform.forward, out hit, sensorLenght,LayerMask.NameToLayer("Tetikle")) || Physics.Raycast (pos2, transform.forward, out hit, sensorLenght,LayerMask.NameToLayer("Tetikle"))
+		if (Physics.Raycast (pos, transform.forward, out hit, sensorLenght,1 << LayerMask.NameToLayer("Tetikle")) || Physics.Raycast (pos2, transform.forward, out hit, sensorLenght,1 << LayerMask.NameToLayer("Tetikle"))
 			) {
 			stopSensor = true;
 			flag++;

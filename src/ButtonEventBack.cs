@@ -11,7 +11,8 @@ public class ButtonEventBack : MonoBehaviour, IPointerDownHandler, IPointerUpHan
     IEnumerator coroutine;
     GameObject mniCam;
     /// <summary>
-    /// Pointer handlers below rely on cameras assigned by WaitAndPrint, 3.5 seconds after Start.
+    /// Pointer handlers below do nothing until WaitAndPrint assigns the cameras, 3.5 seconds after
+    /// Start.
     /// </summary>
     private void Start()
     {
@@ -27,6 +28,8 @@ public class ButtonEventBack : MonoBehaviour, IPointerDownHandler, IPointerUpHan
     /// </summary>
     public void OnPointerDown(PointerEventData eventData)
     {
+        if (myCamera == null)
+            return;
         myCamera.enabled = true;
 		myCamera2.enabled = false;
 		mniCam.SetActive (false);
@@ -38,6 +41,8 @@ public class ButtonEventBack : MonoBehaviour, IPointerDownHandler, IPointerUpHan
     /// </summary>
     public void OnPointerUp(PointerEventData eventData)
     {
+        if (myCamera == null)
+            return;
         myCamera.enabled = false;
         myCamera2.enabled = true;
         myCamera.GetComponent<AudioListener>().enabled = false;

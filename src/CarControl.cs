@@ -38,7 +38,7 @@ public class CarControl : MonoBehaviour
                     Time.deltaTime * 5);
 
 
-        // Input that scales to one unit or less is ignored, so motorTorque keeps its last value.
+        // Input that scales to one unit or less counts as none, so the motor torque drops to 0.
         if (moveing > 1 || moveing < -1)
         {
 
@@ -46,8 +46,14 @@ public class CarControl : MonoBehaviour
             RR.motorTorque = motoTorq * moveing;
 
         }
+        else
+        {
+            RL.motorTorque = 0;
+            RR.motorTorque = 0;
+        }
 
 
+        // Within one degree of straight the wheels are set straight.
         if (slideshow > 1f || slideshow < -1)
         {
 
@@ -56,6 +62,11 @@ public class CarControl : MonoBehaviour
             FR.steerAngle = slideshow;
 
 
+        }
+        else
+        {
+            FL.steerAngle = 0;
+            FR.steerAngle = 0;
         }
 
         TekerEslem();

@@ -366,8 +366,7 @@ public class ChangeCar : MonoBehaviour {
 		// displayed car.
 		Update_Car_Attirbute_In_InfoPanel ();
 		// These lines read the live component of the displayed car instead of PlayerPrefs. The
-		// panel call below overwrites all of them except revLimiter, which keeps the component's
-		// bool text ("True" or "False").
+		// panel call below overwrites all of them.
 		wheelType.text = Cars[i].GetComponent<RCC_CarControllerV3>()._wheelTypeChoise.ToString();
 		totalGear.text = Cars[i].GetComponent<RCC_CarControllerV3>().totalGears.ToString();
 		maxEngineTorque.text = Cars[i].GetComponent<RCC_CarControllerV3>().engineTorque.ToString();
@@ -1192,8 +1191,7 @@ public class ChangeCar : MonoBehaviour {
 
 	/// <summary>
 	/// Fills the panel from the keys prefixed by selecedCar. For example, selecedCar 4 reads
-	/// "4maxSpeed". A missing key reads as 0, or as an empty string for the wheel type. The rev
-	/// limiter text is never set here.
+	/// "4maxSpeed". A missing key reads as 0, or as an empty string for the wheel type.
 	/// </summary>
 	public void Update_Car_Attirbute_In_InfoPanel(){
 
@@ -1203,6 +1201,7 @@ public class ChangeCar : MonoBehaviour {
 		NosAmount.text = PlayerPrefs.GetInt(selecedCar + "Nos").ToString ();
 		wheelType.text = PlayerPrefs.GetString(selecedCar + "wheelType");
 		totalGear.text = PlayerPrefs.GetInt(selecedCar + "totalGear").ToString ();
+		revLimiter.text = (PlayerPrefs.GetInt(selecedCar + "revLimiter") == 1).ToString ();
 		// Only a stored 0 shows "-". Any other value, including a missing key read as 0, follows
 		// that rule.
 		if (PlayerPrefs.GetInt (selecedCar + "turbo") == 0)

@@ -61,9 +61,9 @@ public class Counter : MonoBehaviour
                 seconds = (int)timer;
                 xTime = totalTime - seconds;
                 sceneStarter.BackTimer.text = xTime.ToString();
-                // The part after the colon is 100 minus hundredths mod 99: timer 7.6 gives 100 -
-                // (760 % 99) = 33, so "13:33".
-                sceneStarter.BackTimer.text = xTime.ToString("00") + ":" + ((100 - ((int)(timer * 100) % 99))).ToString("00");
+                // The part after the colon counts the hundredths down from 99 to 00: timer 7.6 gives
+                // 99 - (760 % 100) = 39, so "13:39".
+                sceneStarter.BackTimer.text = xTime.ToString("00") + ":" + ((99 - ((int)(timer * 100) % 100))).ToString("00");
 
         }
 

@@ -6,8 +6,13 @@ public class FPS : MonoBehaviour {
     float deltaTime = 0.0f;
     float msec, fps;
     string text;
-    int w = Screen.width, h = Screen.height;
+    int w, h;
 
+    void Start () {
+        // Screen may not be read while the component is constructed.
+        w = Screen.width;
+        h = Screen.height;
+    }
 
     void Update () {
         // Moving average that takes 10% of each new frame time. A steady 0.02 s shows 20.0 ms (50

@@ -34,9 +34,10 @@ public class LoadTargetScene : MonoBehaviour
     private int numm;
     IEnumerator Example()
     {
-        // The button is disabled for half a second so that a second tap cannot start another load.
-        yield return new WaitForSeconds(1);
+        // The button is disabled from the tap until half a second after the load, so that a second
+        // tap cannot start another load.
         GetComponent<Button>().interactable = false;
+        yield return new WaitForSeconds(1);
         StartCoroutine(OnIntercactable());
         // The index is read after the delay, so a map selected during that second is still used.
         numm = selecedMap.selecetMap;

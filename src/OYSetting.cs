@@ -158,10 +158,15 @@ public class OYSetting : MonoBehaviour
 			musicPlayer.volume = 0;
 		}
 
-		// Only the on case is handled; with "sfx" 0 or unset the volume stays as set in the scene.
+		// With "sfx" unset the volume stays as set in the scene.
 		if (PlayerPrefs.GetInt("sfx") == 1)
 		{
 			sfxPlayer.volume = .9f;
+		}
+		else if (PlayerPrefs.HasKey("sfx"))
+		{
+			sfxPlayer.volume = 0;
+			SFXToggle.isOn = false;
 		}
 
 
@@ -262,15 +267,14 @@ public class OYSetting : MonoBehaviour
 			PlayerPrefs.SetInt ("music", 1);
 			musicPlayer.volume = .9f;
 			musicPlayer.Play ();
-			// AudioListener.volume is global, so turning music off here also silences the SFX
-			// source and every other sound.
 			AudioListener.volume = 1;
 
 		} else
 		{
+			// Only the music source is silenced; AudioListener.volume is global and would silence
+			// the effects too.
 			PlayerPrefs.SetInt ("music", 0);
 			musicPlayer.volume = 0;
-			AudioListener.volume = 0;
 		}
 	}
 

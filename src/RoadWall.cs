@@ -24,8 +24,9 @@ public class RoadWall : MonoBehaviour {
         CarHandler carHandler = other.transform.root.gameObject.GetComponent<CarHandler>();
         if(carHandler!=null && carHandler.getNextPointIndexSystem() == wallIndex)
         {
-            // Leaving the trigger records this wall as the car's last passed point, which the
-            // ranking uses.
+            // Leaving the trigger ahead of the wall (its forward faces the previous point) records
+            // this wall as the car's last passed point, which the ranking uses. Leaving it back
+            // the way the car came takes back the crossing counted on entry.
             Vector3 newDir = other.gameObject.transform.position - gameObject.transform.position;
             if(Vector3.Dot(transform.forward,newDir)<0)
             {
@@ -33,7 +34,7 @@ public class RoadWall : MonoBehaviour {
             }
             else
             {
-                carHandler.setLastPtIndex(wallIndex);
+                carHandler.numbersOfCrossedTheCheckPoint--;
             }
 
         }

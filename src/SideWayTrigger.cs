@@ -83,8 +83,7 @@ public class SideWayTrigger : MonoBehaviour
 
         lvlName =
         UnityEngine.SceneManagement.SceneManager.GetActiveScene().name;
-        // Counter is optional in the scene, but the player's checkpoint code uses myCounter
-        // without a null check.
+        // Counter is optional in the scene; without one the checkpoints add no time.
         if (GameObject.FindWithTag("Counter") != null)
         {
 
@@ -212,9 +211,8 @@ public class SideWayTrigger : MonoBehaviour
     {
         if (tag == "Player" && CurrentRaceTour <= raceTour)
         {
-            // As in the other tracker, CheckPoint1 always takes this branch, so the lap-complete
-            // branch below it is never entered.
-            if (other.tag == "CheckPoint1")
+            // CheckPoint1 starts a lap, or completes it once CheckPoint4 is set.
+            if (other.tag == "CheckPoint1" && !RacerCheckPoints[3])
             {
                 RacerCheckPoints[0] = true;
 
@@ -340,7 +338,8 @@ public class SideWayTrigger : MonoBehaviour
 
         if (tag == "Player")
         {
-            if (other.tag == "CheckPoint1")
+            // A crossing counts at the start and after each lap through CheckPoint4.
+            if (other.tag == "CheckPoint1" && (cp4 || !cp1))
             {
 
                 aiLap++;
@@ -440,26 +439,35 @@ public class SideWayTrigger : MonoBehaviour
             {
                 cp1 = true;
             }
+            // The flags are cleared after each lap, so the order is enforced on every lap.
+            else if (other.tag == "CheckPoint1" && cp4)
+            {
+                cp2 = false;
+                cp3 = false;
+                cp4 = false;
+            }
 
             else if (other.tag == "CheckPoint2" && cp1 && !cp2)
             {
                 cp2 = true;
-                // Each checkpoint adds its own bonus to the time-attack budget, once per race
-                // because the cp flags are never cleared.
-                myCounter.totalTime += myCounter.addTime2;
+                // Each checkpoint adds its own bonus to the time-attack budget, once per lap.
+                if (myCounter != null)
+                    myCounter.totalTime += myCounter.addTime2;
                 cpBeepSound.Play();
             }
 
             else if (other.tag == "CheckPoint3" && cp1 && cp2 && !cp3)
             {
                 cp3 = true;
-                myCounter.totalTime += myCounter.addTime3;
+                if (myCounter != null)
+                    myCounter.totalTime += myCounter.addTime3;
                 cpBeepSound.Play();
             }
             else if (other.tag == "CheckPoint4" && cp1 && cp2 && cp3 && !cp4)
             {
                 cp4 = true;
-                myCounter.totalTime += myCounter.addTime4;
+                if (myCounter != null)
+                    myCounter.totalTime += myCounter.addTime4;
                 cpBeepSound.Play();
             }
 

@@ -52,7 +52,7 @@ public class SideWaysForScene5 : MonoBehaviour
     string rnk1, rnk2, rnk3, rnk4;
     /// <summary>
     /// At most one of these is true: CheckPoint1 selects restartPoint, CheckPoint3 selects
-    /// restartPoint2. With neither set, a reset does nothing.
+    /// restartPoint2, for every car. With neither set, a reset does nothing.
     /// </summary>
     bool controlCP1 = false, controlCP3 = false;
     // Start is called before the first frame update
@@ -212,11 +212,21 @@ public class SideWaysForScene5 : MonoBehaviour
     /// </summary>
     private void OnTriggerEnter(Collider other)
     {
+        if (other.tag == "CheckPoint1")
+        {
+            controlCP1 = true;
+            controlCP3 = false;
+        }
+        else if (other.tag == "CheckPoint3")
+        {
+            controlCP3 = true;
+            controlCP1 = false;
+        }
+
         if (tag == "Player" && CurrentRaceTour <= raceTour)
         {
-            // This branch always wins for CheckPoint1, so the following lap-complete branch with
-            // the same tag is never reached.
-            if (other.tag == "CheckPoint1")
+            // CheckPoint1 starts a lap, or completes it once CheckPoint4 is set.
+            if (other.tag == "CheckPoint1" && !RacerCheckPoints[3])
             {
                 RacerCheckPoints[0] = true;
                 controlCP1 = true;
@@ -354,12 +364,13 @@ public class SideWaysForScene5 : MonoBehaviour
 
         if (tag == "Player")
         {
-            if (other.tag == "CheckPoint1")
+            // A crossing counts at the start and after each lap through CheckPoint4.
+            if (other.tag == "CheckPoint1" && (cp4 || !cp1))
             {
 
                 aiLap++;
-                // The player needs one more CheckPoint1 crossing than the AIs and must have passed
-                // CheckPoint4 at least once.
+                // The player needs one more counted CheckPoint1 crossing than the AIs and must
+                // have passed CheckPoint4 on this lap.
                 if (aiLap == myGameSenarioScript.raceTour + 1 && cp4)
                 {
                     myGameSenarioScript.finisedGame.Add(name);
@@ -420,10 +431,16 @@ public class SideWaysForScene5 : MonoBehaviour
 
             }
 
-            // Because cp flags are never cleared, the order is enforced only on the first lap.
+            // The flags are cleared after each lap, so the order is enforced on every lap.
             if (other.tag == "CheckPoint1" && !cp1)
             {
                 cp1 = true;
+            }
+            else if (other.tag == "CheckPoint1" && cp4)
+            {
+                cp2 = false;
+                cp3 = false;
+                cp4 = false;
             }
 
             else if (other.tag == "CheckPoint2" && cp1 && !cp2)

@@ -14,12 +14,11 @@ public class SmoothFollow2 : MonoBehaviour
     public float damping = 5.0f;
     public bool smoothRotation = true;
     public float rotationDamping = 10.0f;
-    bool temp;
+    bool temp = true;
 
 
     void Update()
     {
-        // temp is never set to true anywhere here, so the follow code only runs if that changes.
         if (temp)
         {
             // Calculate the wanted position behind the target

@@ -21,7 +21,7 @@ public class bike : MonoBehaviour {
 		sttart = Mesh.transform.localEulerAngles;
 		// Raises the wheels' spin cap above the Rigidbody default of 7 rad/s.
 		ArkaTeker.GetComponent<Rigidbody>().maxAngularVelocity = 100;
-		OnTeker.GetComponent<Rigidbody>().maxAngularVelocity = 100;
+		OnTeker1.GetComponent<Rigidbody>().maxAngularVelocity = 100;
 	
 	
 	}

@@ -37,8 +37,9 @@ public class carpAlgila : MonoBehaviour
                         if (PlayerPrefs.GetInt("Reklam") != 1)
                         {
                             // Shows Checkkk at most once per 60 seconds, measured against the
-                            // stored "olum" time.
-                            if (Time.time > PlayerPrefs.GetFloat("olum") + 60)
+                            // stored "olum" time; a time from an earlier run is later than this
+                            // run's clock and does not count.
+                            if (Time.time > PlayerPrefs.GetFloat("olum") + 60 || Time.time < PlayerPrefs.GetFloat("olum"))
                             {
                                 PlayerPrefs.SetFloat("olum", Time.time);
                                 Checkkk.SetActive(true);

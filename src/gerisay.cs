@@ -33,6 +33,8 @@ public class gerisay : MonoBehaviour
         if (Basla)
         {
             StartCoroutine(wait());
+            // Cleared so that LateUpdate in scene 22 does not start a second countdown.
+            Basla = false;
         }
 
     }

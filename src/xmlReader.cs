@@ -505,10 +505,11 @@ public class xmlReader : MonoBehaviour
         languages[currentLanguage].TryGetValue("loadingDone", out outloadingDone1);
         loadingDone1.text = "" + outloadingDone1;
 
-        languages[currentLanguage].TryGetValue("leaderBoard", out outlb1);
+        languages[currentLanguage].TryGetValue("leaderboard", out outlb1);
 
         if (SceneManager.GetActiveScene().name == "MenuNOVFX+")
         {
+            leaderboard.text = "" + outlb1;
         }
     }
 

@@ -273,9 +273,12 @@ run 0.02
         Run("set MusicToggle Toggle.isOn false\ncall Settings OYSetting.SetMusic\ncall Settings OYSetting.SetSFX");
         Assert.Equal(0, PlayerPrefs.GetInt("music"));
         Assert.Equal(0, Get<AudioSource>("Music").volume);
-        Assert.Equal(0, AudioListener.volume);
+        Assert.Equal(1, AudioListener.volume);
         Assert.Equal(1, PlayerPrefs.GetInt("sfx"));
         Assert.Equal(0.9f, Get<AudioSource>("Sfx").volume);
+        Run("set SfxToggle Toggle.isOn false\ncall Settings OYSetting.SetSFX\nload 3\n" + Settings);
+        Assert.Equal(0, Get<AudioSource>("Sfx").volume);
+        Assert.False(Get<Toggle>("SfxToggle").isOn);
     }
 
     [Fact]

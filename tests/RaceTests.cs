@@ -155,6 +155,8 @@ add CP4 Collider
         Assert.True(Get<gerisay>("Count").Basladi);
         Assert.False(Obj("CountPanel").activeSelf);
         Assert.StartsWith("00:0", Label("RaceTimeText"));
+        Run("load 22\nnew Count\nadd Count AudioSource\nadd Count gerisay\nnew CountText\nadd CountText Text\nset Count gerisay.te @CountText\nrun 2.1");
+        Assert.Equal(3, Get<gerisay>("Count").a);
     }
 
     private const string Track = @"load 3
@@ -205,7 +207,7 @@ move Rival 0,0,8
         Assert.Equal("first", Get<SpriteRenderer>("PositionLabel").sprite.name);
         Assert.Equal("second", Get<SpriteRenderer>("RivalLabel").sprite.name);
         Assert.Equal("0 Ayla\n1 Rival\n", Label("listOfRacingCars"));
-        Run(Cross("Ayla", "Wall(Clone)2", "Wall(Clone)3") + "run 0.02");
+        Run("move Ayla 10,0,55\n" + Cross("Ayla", "Wall(Clone)2") + "move Ayla 10,0,105\n" + Cross("Ayla", "Wall(Clone)3") + "run 0.02");
         string total = Label("totalTime");
         Run("run 1");
         Assert.Equal(total, Label("totalTime"));
@@ -215,11 +217,13 @@ move Rival 0,0,8
     [Fact]
     public void FinishRanksTheRivalsPaysThePlayerAndHandsTheCarToTheAi()
     {
-        Run(Player + "load 3\n" + Race + "add Ai1 Collider\nadd Ai1 SideWayTrigger\nset Ai1 SideWayTrigger.restartPoint @Restarts\nset Ai1 SideWayTrigger.myGameSenarioScript @Scenario\nrun 0.1\n"
+        Run(Player + "load 3\n" + Race + "active Clock false\nadd Ai1 Collider\nadd Ai1 SideWayTrigger\nset Ai1 SideWayTrigger.restartPoint @Restarts\nset Ai1 SideWayTrigger.myGameSenarioScript @Scenario\nrun 0.1\n"
             + Cross("Spartan", "CP1", "CP1") + Cross("Ayla", "CP1", "CP2", "CP3", "CP4", "CP1"));
         Assert.Equal("1.Spartan", Label("finishRank1"));
         Assert.False(Obj("FinishCanvas").activeSelf);
-        Run(Cross("Ayla", "CP1"));
+        Run(Cross("Ayla", "CP1", "CP1"));
+        Assert.False(Obj("FinishCanvas").activeSelf);
+        Run(Cross("Ayla", "CP2", "CP3", "CP4", "CP1"));
         Assert.True(Obj("FinishCanvas").activeSelf);
         Assert.False(Obj("RccCanvas").activeSelf);
         Assert.Equal("2.Ayla", Label("finishRank2"));
@@ -238,7 +242,7 @@ move Rival 0,0,8
         Assert.False(Obj("Ai1").activeSelf);
         Assert.Equal(65f, Get<Counter>("Clock").totalTime);
         Assert.StartsWith("65", Label("Back"));
-        Run(Cross("Ayla", "CP1", "CP1"));
+        Run(Cross("Ayla", "CP1", "CP2", "CP3", "CP4", "CP1"));
         Assert.Equal(1000, PlayerPrefs.GetInt("PlayerMoney"));
         Assert.Equal("1000", Label("Prize"));
         Assert.Equal("Ayla", Label("finishRank1"));
@@ -264,11 +268,17 @@ move Rival 0,0,8
     public void SceneFiveSwapsInTheTwoGroupResetPickedByTheLastCheckpoint()
     {
         Run(Player + "load 5\n" + Race + "new Group1\ntag Group1 RestartPoint\nnew G1 Group1\nmove G1 0,0,10\nnew Group3\ntag Group3 RestartPoint3\nnew G3 Group3\nmove G3 0,0,300\n"
-            + "new Fix\nadd Fix Sahne5Cozum\nnew Side\ntag Side Sideway\nadd Side Collider\nrun 2.1");
+            + "new Fix\nadd Fix Sahne5Cozum\nnew Side\ntag Side Sideway\nadd Side Collider\nadd Ai2 Collider\nadd Ai2 Rigidbody\nadd Ai2 SideWaysForScene5\n"
+            + "set Ai2 SideWaysForScene5.myGameSenarioScript @Scenario\nset Ai2 SideWaysForScene5.restartPoint @Group1\nset Ai2 SideWaysForScene5.restartPoint2 @Group3\nrun 2.1");
         Assert.False(Get<SideWayTrigger>("Ayla").enabled);
         Assert.Same(Obj("G3").transform.parent, Get<SideWaysForScene5>("Ayla").restartPoint2);
-        Run(Cross("Ayla", "CP1", "CP2", "CP3") + "stay Ayla Side\nrun 3.1\nexit Ayla Side");
+        Run(Cross("Ayla", "CP1", "CP2", "CP3") + Cross("Nosferatu", "CP3") + "stay Ayla Side\nstay Nosferatu Side\nrun 3.1\nexit Ayla Side\nexit Nosferatu Side");
         Assert.Equal(new Vector3(0, 0, 300), Obj("Ayla").transform.position);
+        Assert.Equal(new Vector3(0, 0, 300), Obj("Nosferatu").transform.position);
+        Run(Cross("Ayla", "CP4", "CP1", "CP1"));
+        Assert.False(Obj("FinishCanvas").activeSelf);
+        Run(Cross("Ayla", "CP2", "CP3", "CP4", "CP1"));
+        Assert.True(Obj("FinishCanvas").activeSelf);
     }
 
     [Fact]
@@ -312,6 +322,9 @@ new Chase
 move Chase 50,20,50
 add Chase SmoothFollow
 set Chase SmoothFollow.target @Car
+new Chase2
+add Chase2 SmoothFollow2
+set Chase2 SmoothFollow2.target @Car
 new Top
 add Top FollowTarget
 set Top FollowTarget.target @Car
@@ -341,6 +354,8 @@ run 0.02");
         Assert.Equal(-10, chase.x, 0);
         Assert.Equal(0, chase.z, 0);
         Assert.Equal(90, Obj("Chase").transform.eulerAngles.y, 0);
+        Assert.Equal(-3, Obj("Chase2").transform.position.x, 1);
+        Assert.Equal(5, Obj("Chase2").transform.position.y, 1);
         Assert.Equal(new Vector3(0, 9.5f, 0), Obj("Top").transform.position);
         Assert.Equal(new Vector3(0, 32, 0), Obj("MiniCam").transform.position);
         Assert.Equal(90, Obj("MiniCam").transform.eulerAngles.x, 1);
@@ -366,7 +381,10 @@ set Door Camera.enabled false
 new MiniCam
 new Look
 add Look ButtonEventBack
-run 3.6
+run 1
+down Look
+up Look
+run 2.6
 down Look");
         Assert.True(Get<Camera>("Door").enabled);
         Assert.False(Get<Camera>("Cam").enabled);
@@ -468,7 +486,12 @@ run 1");
         Assert.Equal(5000, Get<WheelCollider>("RL").motorTorque);
         Assert.True(Get<WheelCollider>("FL").steerAngle > 30);
         Assert.Equal(new Vector3(-1, 0, 1), Obj("MeshFL").transform.position);
-        Run(@"new Kart
+        Run("axis Vertical 0\naxis Horizontal 0\nrun 2");
+        Assert.Equal(0, Get<WheelCollider>("RL").motorTorque);
+        Assert.Equal(0, Get<WheelCollider>("FL").steerAngle);
+        Run(@"axis Vertical 1
+axis Horizontal 1
+new Kart
 add Kart Car
 new W0
 new W1
@@ -518,6 +541,7 @@ hold W
 hold A
 run 1");
         Assert.Equal(100, Get<Rigidbody>("Rear").maxAngularVelocity);
+        Assert.Equal(100, Get<Rigidbody>("Front1").maxAngularVelocity);
         Assert.True(Get<Rigidbody>("Rear").angularVelocity.y > 0);
         Assert.Equal(15, Get<ConfigurableJoint>("Front").angularZLimit.limit, 0);
         Assert.True(Get<ConfigurableJoint>("Bar").targetRotation.z > 0);

@@ -61,25 +61,28 @@ run 1.1
         Assert.Equal(new[] { "Car", "Other" }, Get<RoadPositionSystem>("Track").GetPositionsList());
     }
 
+    // The car leaves each wall ahead of it: wall 2 at z 50, then wall 1 at z 0.
+    private const string Lap = "move Car 0,0,51\nenter Car Wall(Clone)2\nexit Car Wall(Clone)2\nmove Car 0,0,1\nenter Car Wall(Clone)1\nexit Car Wall(Clone)1\n";
+
     [Fact]
     public void FinishLineRecordsLapsAfterTheFirstCrossingAndFinishesAfterEveryWall()
     {
         Run(Walls.Replace("run 1.1", "set Track RoadPositionSystem.isLap true\nset Track RoadPositionSystem.numbersOfLaps 2\nrun 1.1"));
         var car = Get<CarHandler>("Car");
         car.Timer.TurnOn();
-        Run("enter Car Wall(Clone)1\nexit Car Wall(Clone)1\nrun 0.5");
+        Run("move Car 0,0,1\nenter Car Wall(Clone)1\nexit Car Wall(Clone)1\nrun 0.5");
         Assert.Equal(1, car.currentLap);
         Assert.Equal(0, car.Timer.getCompletedLaps());
         Run("enter Car Wall(Clone)1\nexit Car Wall(Clone)1");
         Assert.Contains("warning: You've missed some check point.", Output);
         Assert.Equal(1, car.numbersOfCrossedTheCheckPoint);
-        Run("enter Car Wall(Clone)2\nexit Car Wall(Clone)2\nenter Car Wall(Clone)1\nexit Car Wall(Clone)1\nrun 0.5");
+        Run(Lap + "run 0.5");
         Assert.Equal(2, car.currentLap);
         Assert.Equal(1, car.Timer.getCompletedLaps());
         float total = car.Timer.getTotalTime();
         Run("run 0.5");
         Assert.True(car.Timer.getTotalTime() > total);
-        Run("enter Car Wall(Clone)2\nexit Car Wall(Clone)2\nenter Car Wall(Clone)1\nexit Car Wall(Clone)1");
+        Run(Lap);
         total = car.Timer.getTotalTime();
         Run("run 0.5");
         Assert.Equal(total, car.Timer.getTotalTime());

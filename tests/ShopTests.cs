@@ -26,6 +26,7 @@ public class ShopTests : GameTest
         Assert.Equal(Color.red, Get<Image>("Frame2").color);
         Assert.Equal(Color.black, Get<Image>("Frame0").color);
         Run("call Picker SelectMap.SlectMap 8\ncall Go LoadTargetScene.LoadSceneNum 99\ncall Go LoadTargetScene.LoadSceneNum -1\nrun 0.9");
+        Assert.False(Get<Button>("Go").interactable);
         Assert.True(Obj("Map3").activeSelf);
         Assert.Equal("MenuNOVFX+", Scene());
         Run("run 0.2");
