@@ -32,7 +32,7 @@ public class AdamAl : MonoBehaviour
 				PlayerPrefs.SetInt("adam" + deger, 1);
 				PlayerPrefs.SetInt("money", PlayerPrefs.GetInt("money") - Para);
 				PlayerPrefs.SetInt("acilanAdam", deger);
-				Dollar.gameObject.SetActive(value: false);
+				Dollar.gameObject.SetActive(false);
 			}
 			return;
 		}
@@ -46,7 +46,7 @@ public class AdamAl : MonoBehaviour
 		{
 			PlayerPrefs.SetInt("bisikletRenk" + deger, 1);
 			PlayerPrefs.SetInt("money", PlayerPrefs.GetInt("money") - Para);
-			Dollar.gameObject.SetActive(value: false);
+			Dollar.gameObject.SetActive(false);
 			PlayerPrefs.SetInt("secilenRenk", deger);
 		}
 	}

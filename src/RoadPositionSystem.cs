@@ -74,7 +74,7 @@ public class RoadPositionSystem : MonoBehaviour
 
 		for(int i=1;i<roadPoints.Length-1;i++){
 			// colliderPrefab must carry a MeshRenderer and a RoadWall, or the lines below throw.
-			GameObject c= (GameObject) Instantiate(colliderPrefab);
+			GameObject c= Instantiate(colliderPrefab);
 			c.GetComponent<MeshRenderer>().enabled = false;
 			c.transform.position = roadPoints[i].transform.position;
 			//get angle in Y axis between current and next "point"
@@ -120,7 +120,7 @@ public class RoadPositionSystem : MonoBehaviour
 		}
 
 		for(int i=1;i<roadPoints.Length-1;i++){
-			GameObject c= (GameObject) Instantiate(colliderPrefab);
+			GameObject c= Instantiate(colliderPrefab);
 			c.GetComponent<MeshRenderer>().enabled = false;
 			c.transform.position = roadPoints[i].transform.position;
 			//get angle in Y axis between current and next "point"
@@ -219,7 +219,7 @@ public class RoadPositionSystem : MonoBehaviour
 			{
                 if (cars[i].PosLabelController != null)
                 {
-                    PositionLabelController label = (PositionLabelController)cars[i].PosLabelController;
+                    PositionLabelController label = cars[i].PosLabelController;
                     label.setNewSprite(positionLabels[i]);
                     if (cars[i].tag=="Player")
                     {

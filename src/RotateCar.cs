@@ -30,6 +30,6 @@ public class RotateCar : MonoBehaviour
 	{
 		// Degrees per second, so the speed does not depend on frame rate. At 20 a full turn takes
 		// 18 seconds.
-		base.transform.RotateAround(base.transform.position, Vector3.up, turnSpeed * Time.deltaTime);
+		transform.RotateAround(transform.position, Vector3.up, turnSpeed * Time.deltaTime);
 	}
 }

@@ -134,15 +134,15 @@ public class SelectMap : MonoBehaviour
 		{
 			if (i == map)
 			{
-				Maps[i].SetActive(value: true);
-				Maps[i].transform.GetChild(0).gameObject.SetActive(value: true);
+				Maps[i].SetActive(true);
+				Maps[i].transform.GetChild(0).gameObject.SetActive(true);
 				// Red frame marks the chosen map; all the others get black.
 				MapFrames[i].GetComponent<Image>().color = new Color32(byte.MaxValue, 0, 0, byte.MaxValue);
 			}
 			else
 			{
-				Maps[i].SetActive(value: false);
-				Maps[i].transform.GetChild(0).gameObject.SetActive(value: false);
+				Maps[i].SetActive(false);
+				Maps[i].transform.GetChild(0).gameObject.SetActive(false);
 				MapFrames[i].GetComponent<Image>().color = new Color32(0, 0, 0, byte.MaxValue);
 			}
 		}

@@ -61,11 +61,11 @@ public class adamSec : MonoBehaviour
 		if (PlayerPrefs.GetInt("adam" + deger) != 1)
 		{
 			// The price stays visible only for skins that are not owned.
-			ParaText.transform.parent.gameObject.SetActive(value: true);
+			ParaText.transform.parent.gameObject.SetActive(true);
 		}
 		else
 		{
-			ParaText.transform.parent.gameObject.SetActive(value: false);
+			ParaText.transform.parent.gameObject.SetActive(false);
 		}
 		// Para needs one price per entry in mat.
 		ParaText.text = Para[deger].ToString();

@@ -356,7 +356,7 @@ public class xmlReader : MonoBehaviour
         price.text = "" + outPrice;
 
         languages[currentLanguage].TryGetValue("money", out outMoney);
-        this.money.text = "" + outMoney;
+        money.text = "" + outMoney;
 
         languages[currentLanguage].TryGetValue("crystal", out outCrystal);
         crystal.text = "" + outCrystal;

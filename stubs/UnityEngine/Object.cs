@@ -40,6 +40,8 @@ namespace UnityEngine
             throw new ArgumentException("The Object you want to instantiate is null.");
         }
 
+        public static T Instantiate<T>(T original) where T : Object { return (T)Instantiate((Object)original); }
+
         public static void Destroy(Object obj) { Engine.Destroy(obj); }
 
         public static T FindObjectOfType<T>() where T : Object { return FindObjectsOfType<T>().FirstOrDefault(); }
