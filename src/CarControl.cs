@@ -24,16 +24,16 @@ public class CarControl : MonoBehaviour
     {
 
         float moveing = Input.GetAxis("Vertical") * speed;
-        float tutus = Input.GetAxis("Horizontal") * rotationSpeed;
-        float slideshow = Input.GetAxis("Horizontal") * rotationSpeed;
+        float leftSteer = Input.GetAxis("Horizontal") * rotationSpeed;
+        float rightSteer = Input.GetAxis("Horizontal") * rotationSpeed;
 
         // Eases steering toward the target angle by 5 times deltaTime of the gap each step, rather
         // than jumping.
-        slideshow = Mathf.Lerp(FR.steerAngle,
+        rightSteer = Mathf.Lerp(FR.steerAngle,
                     Input.GetAxis("Horizontal") * rotationSpeed,
                        Time.deltaTime * 5);
 
-        tutus = Mathf.Lerp(FL.steerAngle,
+        leftSteer = Mathf.Lerp(FL.steerAngle,
             Input.GetAxis("Horizontal")* rotationSpeed,
                     Time.deltaTime * 5);
 
@@ -54,12 +54,12 @@ public class CarControl : MonoBehaviour
 
 
         // Within one degree of straight the wheels are set straight.
-        if (slideshow > 1f || slideshow < -1)
+        if (rightSteer > 1f || rightSteer < -1)
         {
 
-            FL.steerAngle = tutus;
+            FL.steerAngle = leftSteer;
 
-            FR.steerAngle = slideshow;
+            FR.steerAngle = rightSteer;
 
 
         }

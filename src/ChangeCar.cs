@@ -110,18 +110,18 @@ public class ChangeCar : MonoBehaviour {
 				// Resources.Load returns null if "OY_CarResource/0" is missing, and then
 				// Instantiate fails. The load path digit, the key prefix and the array index must
 				// all match.
-				GameObject Car_0038=Instantiate(Resources.Load("OY_CarResource/0", typeof(GameObject))) as GameObject;
-                Car_0038.transform.position= new Vector3(0,0,0);
+				GameObject car=Instantiate(Resources.Load("OY_CarResource/0", typeof(GameObject))) as GameObject;
+                car.transform.position= new Vector3(0,0,0);
                 
                 // The wheel type is stored as its enum name string and shown as is. It is never
                 // parsed back into the enum.
-                PlayerPrefs.SetString("0wheelType", Car_0038.GetComponent<RCC_CarControllerV3>()._wheelTypeChoise.ToString());
-                PlayerPrefs.SetInt("0totalGear", Car_0038.GetComponent<RCC_CarControllerV3>().totalGears);
-                PlayerPrefs.SetFloat("0maxEngineTorque", Car_0038.GetComponent<RCC_CarControllerV3>().engineTorque);
-                PlayerPrefs.SetFloat("0maxBreakTorque", Car_0038.GetComponent<RCC_CarControllerV3>().brakeTorque);
-                PlayerPrefs.SetFloat("0maxSpeed", Car_0038.GetComponent<RCC_CarControllerV3>().maxspeed);
+                PlayerPrefs.SetString("0wheelType", car.GetComponent<RCC_CarControllerV3>()._wheelTypeChoise.ToString());
+                PlayerPrefs.SetInt("0totalGear", car.GetComponent<RCC_CarControllerV3>().totalGears);
+                PlayerPrefs.SetFloat("0maxEngineTorque", car.GetComponent<RCC_CarControllerV3>().engineTorque);
+                PlayerPrefs.SetFloat("0maxBreakTorque", car.GetComponent<RCC_CarControllerV3>().brakeTorque);
+                PlayerPrefs.SetFloat("0maxSpeed", car.GetComponent<RCC_CarControllerV3>().maxspeed);
                 // The boolean is stored as an int, 1 or 0, because PlayerPrefs has no bool type.
-                if(Car_0038.GetComponent<RCC_CarControllerV3>().useRevLimiter)
+                if(car.GetComponent<RCC_CarControllerV3>().useRevLimiter)
                 PlayerPrefs.SetInt("0revLimiter", 1);
                 else
                     PlayerPrefs.SetInt("0revLimiter", 0);
@@ -129,19 +129,19 @@ public class ChangeCar : MonoBehaviour {
                 // The NOS amount is not read from the prefab. A car with useNOS gets a fixed
                 // amount chosen per car: 10, 20, 30, 40, 60, 60, 70 and 80 for cars 0 to 7. A car
                 // without NOS stores 0.
-                if(Car_0038.GetComponent<RCC_CarControllerV3>().useNOS)
+                if(car.GetComponent<RCC_CarControllerV3>().useNOS)
                     PlayerPrefs.SetInt("0Nos", 10);
                 else
                     PlayerPrefs.SetInt("0Nos", 0);
 
-                if(Car_0038.GetComponent<RCC_CarControllerV3>().useTurbo)
+                if(car.GetComponent<RCC_CarControllerV3>().useTurbo)
                     PlayerPrefs.SetInt("0turbo", 1);
                 else
                     PlayerPrefs.SetInt("0turbo", 0);
 
                 // Destroy is deferred to the end of the frame, so the temporary copy still exists
                 // for the rest of Awake. All the values were read before this line.
-                Destroy(Car_0038); 
+                Destroy(car); 
 			}
 
 			if (!PlayerPrefs.HasKey("1"))
@@ -150,31 +150,31 @@ public class ChangeCar : MonoBehaviour {
 				// 10 crystals.
 				PlayerPrefs.SetInt("1", 0);
 
-				GameObject Car_0039=Instantiate(Resources.Load("OY_CarResource/1", typeof(GameObject))) as GameObject;
-                Car_0039.transform.position= new Vector3(0,0,0);
+				GameObject car=Instantiate(Resources.Load("OY_CarResource/1", typeof(GameObject))) as GameObject;
+                car.transform.position= new Vector3(0,0,0);
 
-                PlayerPrefs.SetString("1wheelType", Car_0039.GetComponent<RCC_CarControllerV3>()._wheelTypeChoise.ToString());
-                PlayerPrefs.SetInt("1totalGear", Car_0039.GetComponent<RCC_CarControllerV3>().totalGears);
-                PlayerPrefs.SetFloat("1maxEngineTorque", Car_0039.GetComponent<RCC_CarControllerV3>().engineTorque);
-                PlayerPrefs.SetFloat("1maxBreakTorque", Car_0039.GetComponent<RCC_CarControllerV3>().brakeTorque);
-                PlayerPrefs.SetFloat("1maxSpeed", Car_0039.GetComponent<RCC_CarControllerV3>().maxspeed);
-                if(Car_0039.GetComponent<RCC_CarControllerV3>().useRevLimiter)
+                PlayerPrefs.SetString("1wheelType", car.GetComponent<RCC_CarControllerV3>()._wheelTypeChoise.ToString());
+                PlayerPrefs.SetInt("1totalGear", car.GetComponent<RCC_CarControllerV3>().totalGears);
+                PlayerPrefs.SetFloat("1maxEngineTorque", car.GetComponent<RCC_CarControllerV3>().engineTorque);
+                PlayerPrefs.SetFloat("1maxBreakTorque", car.GetComponent<RCC_CarControllerV3>().brakeTorque);
+                PlayerPrefs.SetFloat("1maxSpeed", car.GetComponent<RCC_CarControllerV3>().maxspeed);
+                if(car.GetComponent<RCC_CarControllerV3>().useRevLimiter)
                     PlayerPrefs.SetInt("1revLimiter", 1);
                 else
                     PlayerPrefs.SetInt("1revLimiter", 0);
 
                 // Car 1 gets a NOS amount of 20 when useNOS is set.
-                if(Car_0039.GetComponent<RCC_CarControllerV3>().useNOS)
+                if(car.GetComponent<RCC_CarControllerV3>().useNOS)
                     PlayerPrefs.SetInt("1Nos", 20);
                 else
                     PlayerPrefs.SetInt("1Nos", 0);
 
-                if(Car_0039.GetComponent<RCC_CarControllerV3>().useTurbo)
+                if(car.GetComponent<RCC_CarControllerV3>().useTurbo)
                     PlayerPrefs.SetInt("1turbo", 1);
                 else
                     PlayerPrefs.SetInt("1turbo", 0);
 
-                Destroy(Car_0039);
+                Destroy(car);
 			}
 		
 			if (!PlayerPrefs.HasKey("2"))
@@ -182,29 +182,29 @@ public class ChangeCar : MonoBehaviour {
 				// Car 2 starts locked, priced at 5000 coins or 15 crystals.
 				PlayerPrefs.SetInt("2", 0);
 
-				GameObject Car_0040=Instantiate(Resources.Load("OY_CarResource/2", typeof(GameObject))) as GameObject;
-                Car_0040.transform.position = new Vector3(0,0,0);
-                PlayerPrefs.SetString("2wheelType", Car_0040.GetComponent<RCC_CarControllerV3>()._wheelTypeChoise.ToString());
-                PlayerPrefs.SetInt("2totalGear", Car_0040.GetComponent<RCC_CarControllerV3>().totalGears);
-                PlayerPrefs.SetFloat("2maxEngineTorque", Car_0040.GetComponent<RCC_CarControllerV3>().engineTorque);
-                PlayerPrefs.SetFloat("2maxBreakTorque", Car_0040.GetComponent<RCC_CarControllerV3>().brakeTorque);
-                PlayerPrefs.SetFloat("2maxSpeed", Car_0040.GetComponent<RCC_CarControllerV3>().maxspeed);
-                if(Car_0040.GetComponent<RCC_CarControllerV3>().useRevLimiter)
+				GameObject car=Instantiate(Resources.Load("OY_CarResource/2", typeof(GameObject))) as GameObject;
+                car.transform.position = new Vector3(0,0,0);
+                PlayerPrefs.SetString("2wheelType", car.GetComponent<RCC_CarControllerV3>()._wheelTypeChoise.ToString());
+                PlayerPrefs.SetInt("2totalGear", car.GetComponent<RCC_CarControllerV3>().totalGears);
+                PlayerPrefs.SetFloat("2maxEngineTorque", car.GetComponent<RCC_CarControllerV3>().engineTorque);
+                PlayerPrefs.SetFloat("2maxBreakTorque", car.GetComponent<RCC_CarControllerV3>().brakeTorque);
+                PlayerPrefs.SetFloat("2maxSpeed", car.GetComponent<RCC_CarControllerV3>().maxspeed);
+                if(car.GetComponent<RCC_CarControllerV3>().useRevLimiter)
                     PlayerPrefs.SetInt("2revLimiter", 1);
                 else
                     PlayerPrefs.SetInt("2revLimiter", 0);
 
-                if(Car_0040.GetComponent<RCC_CarControllerV3>().useNOS)
+                if(car.GetComponent<RCC_CarControllerV3>().useNOS)
                     PlayerPrefs.SetInt("2Nos", 30);
                 else
                     PlayerPrefs.SetInt("2Nos", 0);
 
-                if(Car_0040.GetComponent<RCC_CarControllerV3>().useTurbo)
+                if(car.GetComponent<RCC_CarControllerV3>().useTurbo)
                     PlayerPrefs.SetInt("2turbo", 1);
                 else
                     PlayerPrefs.SetInt("2turbo", 0);
 
-                Destroy(Car_0040);
+                Destroy(car);
 			}
 
 			if (!PlayerPrefs.HasKey("3"))
@@ -212,29 +212,29 @@ public class ChangeCar : MonoBehaviour {
 				// Car 3 starts locked, priced at 10000 coins or 25 crystals.
 				PlayerPrefs.SetInt("3", 0);
 
-				GameObject Car_0041=Instantiate(Resources.Load("OY_CarResource/3", typeof(GameObject))) as GameObject;
-                Car_0041.transform.position = new Vector3(0,0,0);
-                PlayerPrefs.SetString("3wheelType", Car_0041.GetComponent<RCC_CarControllerV3>()._wheelTypeChoise.ToString());
-                PlayerPrefs.SetInt("3totalGear", Car_0041.GetComponent<RCC_CarControllerV3>().totalGears);
-                PlayerPrefs.SetFloat("3maxEngineTorque", Car_0041.GetComponent<RCC_CarControllerV3>().engineTorque);
-                PlayerPrefs.SetFloat("3maxBreakTorque", Car_0041.GetComponent<RCC_CarControllerV3>().brakeTorque);
-                PlayerPrefs.SetFloat("3maxSpeed", Car_0041.GetComponent<RCC_CarControllerV3>().maxspeed);
-                if(Car_0041.GetComponent<RCC_CarControllerV3>().useRevLimiter)
+				GameObject car=Instantiate(Resources.Load("OY_CarResource/3", typeof(GameObject))) as GameObject;
+                car.transform.position = new Vector3(0,0,0);
+                PlayerPrefs.SetString("3wheelType", car.GetComponent<RCC_CarControllerV3>()._wheelTypeChoise.ToString());
+                PlayerPrefs.SetInt("3totalGear", car.GetComponent<RCC_CarControllerV3>().totalGears);
+                PlayerPrefs.SetFloat("3maxEngineTorque", car.GetComponent<RCC_CarControllerV3>().engineTorque);
+                PlayerPrefs.SetFloat("3maxBreakTorque", car.GetComponent<RCC_CarControllerV3>().brakeTorque);
+                PlayerPrefs.SetFloat("3maxSpeed", car.GetComponent<RCC_CarControllerV3>().maxspeed);
+                if(car.GetComponent<RCC_CarControllerV3>().useRevLimiter)
                     PlayerPrefs.SetInt("3revLimiter", 1);
                 else
                     PlayerPrefs.SetInt("3revLimiter", 0);
 
-                if(Car_0041.GetComponent<RCC_CarControllerV3>().useNOS)
+                if(car.GetComponent<RCC_CarControllerV3>().useNOS)
                     PlayerPrefs.SetInt("3Nos", 40);
                 else
                     PlayerPrefs.SetInt("3Nos", 0);
 
-                if(Car_0041.GetComponent<RCC_CarControllerV3>().useTurbo)
+                if(car.GetComponent<RCC_CarControllerV3>().useTurbo)
                     PlayerPrefs.SetInt("3turbo", 1);
                 else
                     PlayerPrefs.SetInt("3turbo", 0);
 
-                Destroy(Car_0041);
+                Destroy(car);
 			}
 
 			if (!PlayerPrefs.HasKey("4"))
@@ -242,29 +242,29 @@ public class ChangeCar : MonoBehaviour {
 				// Car 4 starts locked, priced at 17500 coins or 50 crystals.
 				PlayerPrefs.SetInt("4", 0);
 
-				GameObject Car_0045=Instantiate(Resources.Load("OY_CarResource/4", typeof(GameObject))) as GameObject;
-                Car_0045.transform.position= new Vector3(0,0,0);
-                PlayerPrefs.SetString("4wheelType", Car_0045.GetComponent<RCC_CarControllerV3>()._wheelTypeChoise.ToString());
-                PlayerPrefs.SetInt("4totalGear", Car_0045.GetComponent<RCC_CarControllerV3>().totalGears);
-                PlayerPrefs.SetFloat("4maxEngineTorque", Car_0045.GetComponent<RCC_CarControllerV3>().engineTorque);
-                PlayerPrefs.SetFloat("4maxBreakTorque", Car_0045.GetComponent<RCC_CarControllerV3>().brakeTorque);
-                PlayerPrefs.SetFloat("4maxSpeed", Car_0045.GetComponent<RCC_CarControllerV3>().maxspeed);
-                if(Car_0045.GetComponent<RCC_CarControllerV3>().useRevLimiter)
+				GameObject car=Instantiate(Resources.Load("OY_CarResource/4", typeof(GameObject))) as GameObject;
+                car.transform.position= new Vector3(0,0,0);
+                PlayerPrefs.SetString("4wheelType", car.GetComponent<RCC_CarControllerV3>()._wheelTypeChoise.ToString());
+                PlayerPrefs.SetInt("4totalGear", car.GetComponent<RCC_CarControllerV3>().totalGears);
+                PlayerPrefs.SetFloat("4maxEngineTorque", car.GetComponent<RCC_CarControllerV3>().engineTorque);
+                PlayerPrefs.SetFloat("4maxBreakTorque", car.GetComponent<RCC_CarControllerV3>().brakeTorque);
+                PlayerPrefs.SetFloat("4maxSpeed", car.GetComponent<RCC_CarControllerV3>().maxspeed);
+                if(car.GetComponent<RCC_CarControllerV3>().useRevLimiter)
                     PlayerPrefs.SetInt("4revLimiter", 1);
                 else
                     PlayerPrefs.SetInt("4revLimiter", 0);
 
-                if(Car_0045.GetComponent<RCC_CarControllerV3>().useNOS)
+                if(car.GetComponent<RCC_CarControllerV3>().useNOS)
                     PlayerPrefs.SetInt("4Nos", 60);
                 else
                     PlayerPrefs.SetInt("4Nos", 0);
 
-                if(Car_0045.GetComponent<RCC_CarControllerV3>().useTurbo)
+                if(car.GetComponent<RCC_CarControllerV3>().useTurbo)
                     PlayerPrefs.SetInt("4turbo", 1);
                 else
                     PlayerPrefs.SetInt("4turbo", 0);
 
-                Destroy(Car_0045);
+                Destroy(car);
 			}
 
 			if (!PlayerPrefs.HasKey("5"))
@@ -272,29 +272,29 @@ public class ChangeCar : MonoBehaviour {
 				// Car 5 starts locked, priced at 25000 coins or 75 crystals.
 				PlayerPrefs.SetInt("5", 0);
 
-				GameObject Car_0046=Instantiate(Resources.Load("OY_CarResource/5", typeof(GameObject))) as GameObject;
-                Car_0046.transform.position= new Vector3(0,0,0);
-                PlayerPrefs.SetString("5wheelType", Car_0046.GetComponent<RCC_CarControllerV3>()._wheelTypeChoise.ToString());
-                PlayerPrefs.SetInt("5totalGear", Car_0046.GetComponent<RCC_CarControllerV3>().totalGears);
-                PlayerPrefs.SetFloat("5maxEngineTorque", Car_0046.GetComponent<RCC_CarControllerV3>().engineTorque);
-                PlayerPrefs.SetFloat("5maxBreakTorque", Car_0046.GetComponent<RCC_CarControllerV3>().brakeTorque);
-                PlayerPrefs.SetFloat("5maxSpeed", Car_0046.GetComponent<RCC_CarControllerV3>().maxspeed);
-                if(Car_0046.GetComponent<RCC_CarControllerV3>().useRevLimiter)
+				GameObject car=Instantiate(Resources.Load("OY_CarResource/5", typeof(GameObject))) as GameObject;
+                car.transform.position= new Vector3(0,0,0);
+                PlayerPrefs.SetString("5wheelType", car.GetComponent<RCC_CarControllerV3>()._wheelTypeChoise.ToString());
+                PlayerPrefs.SetInt("5totalGear", car.GetComponent<RCC_CarControllerV3>().totalGears);
+                PlayerPrefs.SetFloat("5maxEngineTorque", car.GetComponent<RCC_CarControllerV3>().engineTorque);
+                PlayerPrefs.SetFloat("5maxBreakTorque", car.GetComponent<RCC_CarControllerV3>().brakeTorque);
+                PlayerPrefs.SetFloat("5maxSpeed", car.GetComponent<RCC_CarControllerV3>().maxspeed);
+                if(car.GetComponent<RCC_CarControllerV3>().useRevLimiter)
                     PlayerPrefs.SetInt("5revLimiter", 1);
                 else
                     PlayerPrefs.SetInt("5revLimiter", 0);
 
-                if(Car_0046.GetComponent<RCC_CarControllerV3>().useNOS)
+                if(car.GetComponent<RCC_CarControllerV3>().useNOS)
                     PlayerPrefs.SetInt("5Nos", 60);
                 else
                     PlayerPrefs.SetInt("5Nos", 0);
 
-                if(Car_0046.GetComponent<RCC_CarControllerV3>().useTurbo)
+                if(car.GetComponent<RCC_CarControllerV3>().useTurbo)
                     PlayerPrefs.SetInt("5turbo", 1);
                 else
                     PlayerPrefs.SetInt("5turbo", 0);
 
-                Destroy(Car_0046);
+                Destroy(car);
 			}
 
 			if (!PlayerPrefs.HasKey("6"))
@@ -302,29 +302,29 @@ public class ChangeCar : MonoBehaviour {
 				// Car 6 starts locked, priced at 50000 coins or 100 crystals.
 				PlayerPrefs.SetInt("6", 0);
 
-				GameObject Car_0047=Instantiate(Resources.Load("OY_CarResource/6", typeof(GameObject))) as GameObject;
-                Car_0047.transform.position= new Vector3(0,0,0);
-                PlayerPrefs.SetString("6wheelType", Car_0047.GetComponent<RCC_CarControllerV3>()._wheelTypeChoise.ToString());
-                PlayerPrefs.SetInt("6totalGear", Car_0047.GetComponent<RCC_CarControllerV3>().totalGears);
-                PlayerPrefs.SetFloat("6maxEngineTorque", Car_0047.GetComponent<RCC_CarControllerV3>().engineTorque);
-                PlayerPrefs.SetFloat("6maxBreakTorque", Car_0047.GetComponent<RCC_CarControllerV3>().brakeTorque);
-                PlayerPrefs.SetFloat("6maxSpeed", Car_0047.GetComponent<RCC_CarControllerV3>().maxspeed);
-                if(Car_0047.GetComponent<RCC_CarControllerV3>().useRevLimiter)
+				GameObject car=Instantiate(Resources.Load("OY_CarResource/6", typeof(GameObject))) as GameObject;
+                car.transform.position= new Vector3(0,0,0);
+                PlayerPrefs.SetString("6wheelType", car.GetComponent<RCC_CarControllerV3>()._wheelTypeChoise.ToString());
+                PlayerPrefs.SetInt("6totalGear", car.GetComponent<RCC_CarControllerV3>().totalGears);
+                PlayerPrefs.SetFloat("6maxEngineTorque", car.GetComponent<RCC_CarControllerV3>().engineTorque);
+                PlayerPrefs.SetFloat("6maxBreakTorque", car.GetComponent<RCC_CarControllerV3>().brakeTorque);
+                PlayerPrefs.SetFloat("6maxSpeed", car.GetComponent<RCC_CarControllerV3>().maxspeed);
+                if(car.GetComponent<RCC_CarControllerV3>().useRevLimiter)
                     PlayerPrefs.SetInt("6revLimiter", 1);
                 else
                     PlayerPrefs.SetInt("6revLimiter", 0);
 
-                if(Car_0047.GetComponent<RCC_CarControllerV3>().useNOS)
+                if(car.GetComponent<RCC_CarControllerV3>().useNOS)
                     PlayerPrefs.SetInt("6Nos", 70);
                 else
                     PlayerPrefs.SetInt("6Nos", 0);
 
-                if(Car_0047.GetComponent<RCC_CarControllerV3>().useTurbo)
+                if(car.GetComponent<RCC_CarControllerV3>().useTurbo)
                     PlayerPrefs.SetInt("6turbo", 1);
                 else
                     PlayerPrefs.SetInt("6turbo", 0);
 
-                Destroy(Car_0047);
+                Destroy(car);
 			}
 
 			if (!PlayerPrefs.HasKey("7"))
@@ -332,29 +332,29 @@ public class ChangeCar : MonoBehaviour {
 				// Car 7 starts locked. Next shows 100000 coins or 220 crystals for it.
 				PlayerPrefs.SetInt("7", 0);
 
-				GameObject Car_0048=Instantiate(Resources.Load("OY_CarResource/7", typeof(GameObject))) as GameObject;
-                Car_0048.transform.position= new Vector3(0,0,0);
-				PlayerPrefs.SetString("7wheelType", Car_0048.GetComponent<RCC_CarControllerV3>()._wheelTypeChoise.ToString());
-				PlayerPrefs.SetInt("7totalGear", Car_0048.GetComponent<RCC_CarControllerV3>().totalGears);
-				PlayerPrefs.SetFloat("7maxEngineTorque", Car_0048.GetComponent<RCC_CarControllerV3>().engineTorque);
-				PlayerPrefs.SetFloat("7maxBreakTorque", Car_0048.GetComponent<RCC_CarControllerV3>().brakeTorque);
-				PlayerPrefs.SetFloat("7maxSpeed", Car_0048.GetComponent<RCC_CarControllerV3>().maxspeed);
-                if(Car_0048.GetComponent<RCC_CarControllerV3>().useRevLimiter)
+				GameObject car=Instantiate(Resources.Load("OY_CarResource/7", typeof(GameObject))) as GameObject;
+                car.transform.position= new Vector3(0,0,0);
+				PlayerPrefs.SetString("7wheelType", car.GetComponent<RCC_CarControllerV3>()._wheelTypeChoise.ToString());
+				PlayerPrefs.SetInt("7totalGear", car.GetComponent<RCC_CarControllerV3>().totalGears);
+				PlayerPrefs.SetFloat("7maxEngineTorque", car.GetComponent<RCC_CarControllerV3>().engineTorque);
+				PlayerPrefs.SetFloat("7maxBreakTorque", car.GetComponent<RCC_CarControllerV3>().brakeTorque);
+				PlayerPrefs.SetFloat("7maxSpeed", car.GetComponent<RCC_CarControllerV3>().maxspeed);
+                if(car.GetComponent<RCC_CarControllerV3>().useRevLimiter)
                     PlayerPrefs.SetInt("7revLimiter", 1);
                 else
                     PlayerPrefs.SetInt("7revLimiter", 0);
 
-                if(Car_0048.GetComponent<RCC_CarControllerV3>().useNOS)
+                if(car.GetComponent<RCC_CarControllerV3>().useNOS)
                     PlayerPrefs.SetInt("7Nos", 80);
                 else
                     PlayerPrefs.SetInt("7Nos", 0);
 
-                if(Car_0048.GetComponent<RCC_CarControllerV3>().useTurbo)
+                if(car.GetComponent<RCC_CarControllerV3>().useTurbo)
                     PlayerPrefs.SetInt("7turbo", 1);
                 else
                     PlayerPrefs.SetInt("7turbo", 0);
 
-                Destroy(Car_0048);
+                Destroy(car);
 			}
 
 

@@ -18,41 +18,41 @@ public class ChangeCarColor : MonoBehaviour
 		{
 			// Reading .material gives this renderer its own material instance, so other objects
 			// using the same material keep their colour.
-			MeshRenderer component = CarBody[0].GetComponent<MeshRenderer>();
+			MeshRenderer bodyRenderer = CarBody[0].GetComponent<MeshRenderer>();
 			// The shader is switched before the colour is set so that "_Color" is a property the
 			// material actually has. Shader.Find only finds shaders included in the build.
-			component.material.shader = Shader.Find("Legacy Shaders/VertexLit");
-			component.material.SetColor("_Color", Color.red);
+			bodyRenderer.material.shader = Shader.Find("Legacy Shaders/VertexLit");
+			bodyRenderer.material.SetColor("_Color", Color.red);
 		}
 		else if (CarBody[1].activeInHierarchy)
 		{
-			MeshRenderer component2 = CarBody[1].GetComponent<MeshRenderer>();
-			component2.material.shader = Shader.Find("Legacy Shaders/VertexLit");
-			component2.material.SetColor("_Color", Color.red);
+			MeshRenderer bodyRenderer = CarBody[1].GetComponent<MeshRenderer>();
+			bodyRenderer.material.shader = Shader.Find("Legacy Shaders/VertexLit");
+			bodyRenderer.material.SetColor("_Color", Color.red);
 		}
 		else if (CarBody[2].activeInHierarchy)
 		{
-			MeshRenderer component3 = CarBody[2].GetComponent<MeshRenderer>();
-			component3.material.shader = Shader.Find("Legacy Shaders/VertexLit");
-			component3.material.SetColor("_Color", Color.red);
+			MeshRenderer bodyRenderer = CarBody[2].GetComponent<MeshRenderer>();
+			bodyRenderer.material.shader = Shader.Find("Legacy Shaders/VertexLit");
+			bodyRenderer.material.SetColor("_Color", Color.red);
 		}
 		else if (CarBody[3].activeInHierarchy)
 		{
-			MeshRenderer component4 = CarBody[3].GetComponent<MeshRenderer>();
-			component4.material.shader = Shader.Find("Legacy Shaders/VertexLit");
-			component4.material.SetColor("_Color", Color.red);
+			MeshRenderer bodyRenderer = CarBody[3].GetComponent<MeshRenderer>();
+			bodyRenderer.material.shader = Shader.Find("Legacy Shaders/VertexLit");
+			bodyRenderer.material.SetColor("_Color", Color.red);
 		}
 		else if (CarBody[4].activeInHierarchy)
 		{
-			MeshRenderer component5 = CarBody[4].GetComponent<MeshRenderer>();
-			component5.material.shader = Shader.Find("Legacy Shaders/VertexLit");
-			component5.material.SetColor("_Color", Color.red);
+			MeshRenderer bodyRenderer = CarBody[4].GetComponent<MeshRenderer>();
+			bodyRenderer.material.shader = Shader.Find("Legacy Shaders/VertexLit");
+			bodyRenderer.material.SetColor("_Color", Color.red);
 		}
 		else if (CarBody[5].activeInHierarchy)
 		{
-			MeshRenderer component6 = CarBody[5].GetComponent<MeshRenderer>();
-			component6.material.shader = Shader.Find("Legacy Shaders/VertexLit");
-			component6.material.SetColor("_Color", Color.red);
+			MeshRenderer bodyRenderer = CarBody[5].GetComponent<MeshRenderer>();
+			bodyRenderer.material.shader = Shader.Find("Legacy Shaders/VertexLit");
+			bodyRenderer.material.SetColor("_Color", Color.red);
 		}
 	}
 
@@ -65,39 +65,39 @@ public class ChangeCarColor : MonoBehaviour
 		// the same body.
 		if (CarBody[0].activeInHierarchy)
 		{
-			MeshRenderer component = CarBody[0].GetComponent<MeshRenderer>();
-			component.material.shader = Shader.Find("Legacy Shaders/VertexLit");
-			component.material.SetColor("_Color", Color.black);
+			MeshRenderer bodyRenderer = CarBody[0].GetComponent<MeshRenderer>();
+			bodyRenderer.material.shader = Shader.Find("Legacy Shaders/VertexLit");
+			bodyRenderer.material.SetColor("_Color", Color.black);
 		}
 		else if (CarBody[1].activeInHierarchy)
 		{
-			MeshRenderer component2 = CarBody[1].GetComponent<MeshRenderer>();
-			component2.material.shader = Shader.Find("Legacy Shaders/VertexLit");
-			component2.material.SetColor("_Color", Color.black);
+			MeshRenderer bodyRenderer = CarBody[1].GetComponent<MeshRenderer>();
+			bodyRenderer.material.shader = Shader.Find("Legacy Shaders/VertexLit");
+			bodyRenderer.material.SetColor("_Color", Color.black);
 		}
 		else if (CarBody[2].activeInHierarchy)
 		{
-			MeshRenderer component3 = CarBody[2].GetComponent<MeshRenderer>();
-			component3.material.shader = Shader.Find("Legacy Shaders/VertexLit");
-			component3.material.SetColor("_Color", Color.black);
+			MeshRenderer bodyRenderer = CarBody[2].GetComponent<MeshRenderer>();
+			bodyRenderer.material.shader = Shader.Find("Legacy Shaders/VertexLit");
+			bodyRenderer.material.SetColor("_Color", Color.black);
 		}
 		else if (CarBody[3].activeInHierarchy)
 		{
-			MeshRenderer component4 = CarBody[3].GetComponent<MeshRenderer>();
-			component4.material.shader = Shader.Find("Legacy Shaders/VertexLit");
-			component4.material.SetColor("_Color", Color.black);
+			MeshRenderer bodyRenderer = CarBody[3].GetComponent<MeshRenderer>();
+			bodyRenderer.material.shader = Shader.Find("Legacy Shaders/VertexLit");
+			bodyRenderer.material.SetColor("_Color", Color.black);
 		}
 		else if (CarBody[4].activeInHierarchy)
 		{
-			MeshRenderer component5 = CarBody[4].GetComponent<MeshRenderer>();
-			component5.material.shader = Shader.Find("Legacy Shaders/VertexLit");
-			component5.material.SetColor("_Color", Color.black);
+			MeshRenderer bodyRenderer = CarBody[4].GetComponent<MeshRenderer>();
+			bodyRenderer.material.shader = Shader.Find("Legacy Shaders/VertexLit");
+			bodyRenderer.material.SetColor("_Color", Color.black);
 		}
 		else if (CarBody[5].activeInHierarchy)
 		{
-			MeshRenderer component6 = CarBody[5].GetComponent<MeshRenderer>();
-			component6.material.shader = Shader.Find("Legacy Shaders/VertexLit");
-			component6.material.SetColor("_Color", Color.black);
+			MeshRenderer bodyRenderer = CarBody[5].GetComponent<MeshRenderer>();
+			bodyRenderer.material.shader = Shader.Find("Legacy Shaders/VertexLit");
+			bodyRenderer.material.SetColor("_Color", Color.black);
 		}
 	}
 
@@ -108,39 +108,39 @@ public class ChangeCarColor : MonoBehaviour
 	{
 		if (CarBody[0].activeInHierarchy)
 		{
-			MeshRenderer component = CarBody[0].GetComponent<MeshRenderer>();
-			component.material.shader = Shader.Find("Legacy Shaders/VertexLit");
-			component.material.SetColor("_Color", Color.white);
+			MeshRenderer bodyRenderer = CarBody[0].GetComponent<MeshRenderer>();
+			bodyRenderer.material.shader = Shader.Find("Legacy Shaders/VertexLit");
+			bodyRenderer.material.SetColor("_Color", Color.white);
 		}
 		else if (CarBody[1].activeInHierarchy)
 		{
-			MeshRenderer component2 = CarBody[1].GetComponent<MeshRenderer>();
-			component2.material.shader = Shader.Find("Legacy Shaders/VertexLit");
-			component2.material.SetColor("_Color", Color.white);
+			MeshRenderer bodyRenderer = CarBody[1].GetComponent<MeshRenderer>();
+			bodyRenderer.material.shader = Shader.Find("Legacy Shaders/VertexLit");
+			bodyRenderer.material.SetColor("_Color", Color.white);
 		}
 		else if (CarBody[2].activeInHierarchy)
 		{
-			MeshRenderer component3 = CarBody[2].GetComponent<MeshRenderer>();
-			component3.material.shader = Shader.Find("Legacy Shaders/VertexLit");
-			component3.material.SetColor("_Color", Color.white);
+			MeshRenderer bodyRenderer = CarBody[2].GetComponent<MeshRenderer>();
+			bodyRenderer.material.shader = Shader.Find("Legacy Shaders/VertexLit");
+			bodyRenderer.material.SetColor("_Color", Color.white);
 		}
 		else if (CarBody[3].activeInHierarchy)
 		{
-			MeshRenderer component4 = CarBody[3].GetComponent<MeshRenderer>();
-			component4.material.shader = Shader.Find("Legacy Shaders/VertexLit");
-			component4.material.SetColor("_Color", Color.white);
+			MeshRenderer bodyRenderer = CarBody[3].GetComponent<MeshRenderer>();
+			bodyRenderer.material.shader = Shader.Find("Legacy Shaders/VertexLit");
+			bodyRenderer.material.SetColor("_Color", Color.white);
 		}
 		else if (CarBody[4].activeInHierarchy)
 		{
-			MeshRenderer component5 = CarBody[4].GetComponent<MeshRenderer>();
-			component5.material.shader = Shader.Find("Legacy Shaders/VertexLit");
-			component5.material.SetColor("_Color", Color.white);
+			MeshRenderer bodyRenderer = CarBody[4].GetComponent<MeshRenderer>();
+			bodyRenderer.material.shader = Shader.Find("Legacy Shaders/VertexLit");
+			bodyRenderer.material.SetColor("_Color", Color.white);
 		}
 		else if (CarBody[5].activeInHierarchy)
 		{
-			MeshRenderer component6 = CarBody[5].GetComponent<MeshRenderer>();
-			component6.material.shader = Shader.Find("Legacy Shaders/VertexLit");
-			component6.material.SetColor("_Color", Color.white);
+			MeshRenderer bodyRenderer = CarBody[5].GetComponent<MeshRenderer>();
+			bodyRenderer.material.shader = Shader.Find("Legacy Shaders/VertexLit");
+			bodyRenderer.material.SetColor("_Color", Color.white);
 		}
 	}
 
@@ -151,39 +151,39 @@ public class ChangeCarColor : MonoBehaviour
 	{
 		if (CarBody[0].activeInHierarchy)
 		{
-			MeshRenderer component = CarBody[0].GetComponent<MeshRenderer>();
-			component.material.shader = Shader.Find("Legacy Shaders/VertexLit");
-			component.material.SetColor("_Color", Color.gray);
+			MeshRenderer bodyRenderer = CarBody[0].GetComponent<MeshRenderer>();
+			bodyRenderer.material.shader = Shader.Find("Legacy Shaders/VertexLit");
+			bodyRenderer.material.SetColor("_Color", Color.gray);
 		}
 		else if (CarBody[1].activeInHierarchy)
 		{
-			MeshRenderer component2 = CarBody[1].GetComponent<MeshRenderer>();
-			component2.material.shader = Shader.Find("Legacy Shaders/VertexLit");
-			component2.material.SetColor("_Color", Color.gray);
+			MeshRenderer bodyRenderer = CarBody[1].GetComponent<MeshRenderer>();
+			bodyRenderer.material.shader = Shader.Find("Legacy Shaders/VertexLit");
+			bodyRenderer.material.SetColor("_Color", Color.gray);
 		}
 		else if (CarBody[2].activeInHierarchy)
 		{
-			MeshRenderer component3 = CarBody[2].GetComponent<MeshRenderer>();
-			component3.material.shader = Shader.Find("Legacy Shaders/VertexLit");
-			component3.material.SetColor("_Color", Color.gray);
+			MeshRenderer bodyRenderer = CarBody[2].GetComponent<MeshRenderer>();
+			bodyRenderer.material.shader = Shader.Find("Legacy Shaders/VertexLit");
+			bodyRenderer.material.SetColor("_Color", Color.gray);
 		}
 		else if (CarBody[3].activeInHierarchy)
 		{
-			MeshRenderer component4 = CarBody[3].GetComponent<MeshRenderer>();
-			component4.material.shader = Shader.Find("Legacy Shaders/VertexLit");
-			component4.material.SetColor("_Color", Color.gray);
+			MeshRenderer bodyRenderer = CarBody[3].GetComponent<MeshRenderer>();
+			bodyRenderer.material.shader = Shader.Find("Legacy Shaders/VertexLit");
+			bodyRenderer.material.SetColor("_Color", Color.gray);
 		}
 		else if (CarBody[4].activeInHierarchy)
 		{
-			MeshRenderer component5 = CarBody[4].GetComponent<MeshRenderer>();
-			component5.material.shader = Shader.Find("Legacy Shaders/VertexLit");
-			component5.material.SetColor("_Color", Color.gray);
+			MeshRenderer bodyRenderer = CarBody[4].GetComponent<MeshRenderer>();
+			bodyRenderer.material.shader = Shader.Find("Legacy Shaders/VertexLit");
+			bodyRenderer.material.SetColor("_Color", Color.gray);
 		}
 		else if (CarBody[5].activeInHierarchy)
 		{
-			MeshRenderer component6 = CarBody[5].GetComponent<MeshRenderer>();
-			component6.material.shader = Shader.Find("Legacy Shaders/VertexLit");
-			component6.material.SetColor("_Color", Color.gray);
+			MeshRenderer bodyRenderer = CarBody[5].GetComponent<MeshRenderer>();
+			bodyRenderer.material.shader = Shader.Find("Legacy Shaders/VertexLit");
+			bodyRenderer.material.SetColor("_Color", Color.gray);
 		}
 	}
 
@@ -194,39 +194,39 @@ public class ChangeCarColor : MonoBehaviour
 	{
 		if (CarBody[0].activeInHierarchy)
 		{
-			MeshRenderer component = CarBody[0].GetComponent<MeshRenderer>();
-			component.material.shader = Shader.Find("Legacy Shaders/VertexLit");
-			component.material.SetColor("_Color", Color.yellow);
+			MeshRenderer bodyRenderer = CarBody[0].GetComponent<MeshRenderer>();
+			bodyRenderer.material.shader = Shader.Find("Legacy Shaders/VertexLit");
+			bodyRenderer.material.SetColor("_Color", Color.yellow);
 		}
 		else if (CarBody[1].activeInHierarchy)
 		{
-			MeshRenderer component2 = CarBody[1].GetComponent<MeshRenderer>();
-			component2.material.shader = Shader.Find("Legacy Shaders/VertexLit");
-			component2.material.SetColor("_Color", Color.yellow);
+			MeshRenderer bodyRenderer = CarBody[1].GetComponent<MeshRenderer>();
+			bodyRenderer.material.shader = Shader.Find("Legacy Shaders/VertexLit");
+			bodyRenderer.material.SetColor("_Color", Color.yellow);
 		}
 		else if (CarBody[2].activeInHierarchy)
 		{
-			MeshRenderer component3 = CarBody[2].GetComponent<MeshRenderer>();
-			component3.material.shader = Shader.Find("Legacy Shaders/VertexLit");
-			component3.material.SetColor("_Color", Color.yellow);
+			MeshRenderer bodyRenderer = CarBody[2].GetComponent<MeshRenderer>();
+			bodyRenderer.material.shader = Shader.Find("Legacy Shaders/VertexLit");
+			bodyRenderer.material.SetColor("_Color", Color.yellow);
 		}
 		else if (CarBody[3].activeInHierarchy)
 		{
-			MeshRenderer component4 = CarBody[3].GetComponent<MeshRenderer>();
-			component4.material.shader = Shader.Find("Legacy Shaders/VertexLit");
-			component4.material.SetColor("_Color", Color.yellow);
+			MeshRenderer bodyRenderer = CarBody[3].GetComponent<MeshRenderer>();
+			bodyRenderer.material.shader = Shader.Find("Legacy Shaders/VertexLit");
+			bodyRenderer.material.SetColor("_Color", Color.yellow);
 		}
 		else if (CarBody[4].activeInHierarchy)
 		{
-			MeshRenderer component5 = CarBody[4].GetComponent<MeshRenderer>();
-			component5.material.shader = Shader.Find("Legacy Shaders/VertexLit");
-			component5.material.SetColor("_Color", Color.yellow);
+			MeshRenderer bodyRenderer = CarBody[4].GetComponent<MeshRenderer>();
+			bodyRenderer.material.shader = Shader.Find("Legacy Shaders/VertexLit");
+			bodyRenderer.material.SetColor("_Color", Color.yellow);
 		}
 		else if (CarBody[5].activeInHierarchy)
 		{
-			MeshRenderer component6 = CarBody[5].GetComponent<MeshRenderer>();
-			component6.material.shader = Shader.Find("Legacy Shaders/VertexLit");
-			component6.material.SetColor("_Color", Color.yellow);
+			MeshRenderer bodyRenderer = CarBody[5].GetComponent<MeshRenderer>();
+			bodyRenderer.material.shader = Shader.Find("Legacy Shaders/VertexLit");
+			bodyRenderer.material.SetColor("_Color", Color.yellow);
 		}
 	}
 
@@ -237,39 +237,39 @@ public class ChangeCarColor : MonoBehaviour
 	{
 		if (CarBody[0].activeInHierarchy)
 		{
-			MeshRenderer component = CarBody[0].GetComponent<MeshRenderer>();
-			component.material.shader = Shader.Find("Legacy Shaders/VertexLit");
-			component.material.SetColor("_Color", Color.green);
+			MeshRenderer bodyRenderer = CarBody[0].GetComponent<MeshRenderer>();
+			bodyRenderer.material.shader = Shader.Find("Legacy Shaders/VertexLit");
+			bodyRenderer.material.SetColor("_Color", Color.green);
 		}
 		else if (CarBody[1].activeInHierarchy)
 		{
-			MeshRenderer component2 = CarBody[1].GetComponent<MeshRenderer>();
-			component2.material.shader = Shader.Find("Legacy Shaders/VertexLit");
-			component2.material.SetColor("_Color", Color.green);
+			MeshRenderer bodyRenderer = CarBody[1].GetComponent<MeshRenderer>();
+			bodyRenderer.material.shader = Shader.Find("Legacy Shaders/VertexLit");
+			bodyRenderer.material.SetColor("_Color", Color.green);
 		}
 		else if (CarBody[2].activeInHierarchy)
 		{
-			MeshRenderer component3 = CarBody[2].GetComponent<MeshRenderer>();
-			component3.material.shader = Shader.Find("Legacy Shaders/VertexLit");
-			component3.material.SetColor("_Color", Color.green);
+			MeshRenderer bodyRenderer = CarBody[2].GetComponent<MeshRenderer>();
+			bodyRenderer.material.shader = Shader.Find("Legacy Shaders/VertexLit");
+			bodyRenderer.material.SetColor("_Color", Color.green);
 		}
 		else if (CarBody[3].activeInHierarchy)
 		{
-			MeshRenderer component4 = CarBody[3].GetComponent<MeshRenderer>();
-			component4.material.shader = Shader.Find("Legacy Shaders/VertexLit");
-			component4.material.SetColor("_Color", Color.green);
+			MeshRenderer bodyRenderer = CarBody[3].GetComponent<MeshRenderer>();
+			bodyRenderer.material.shader = Shader.Find("Legacy Shaders/VertexLit");
+			bodyRenderer.material.SetColor("_Color", Color.green);
 		}
 		else if (CarBody[4].activeInHierarchy)
 		{
-			MeshRenderer component5 = CarBody[4].GetComponent<MeshRenderer>();
-			component5.material.shader = Shader.Find("Legacy Shaders/VertexLit");
-			component5.material.SetColor("_Color", Color.green);
+			MeshRenderer bodyRenderer = CarBody[4].GetComponent<MeshRenderer>();
+			bodyRenderer.material.shader = Shader.Find("Legacy Shaders/VertexLit");
+			bodyRenderer.material.SetColor("_Color", Color.green);
 		}
 		else if (CarBody[5].activeInHierarchy)
 		{
-			MeshRenderer component6 = CarBody[5].GetComponent<MeshRenderer>();
-			component6.material.shader = Shader.Find("Legacy Shaders/VertexLit");
-			component6.material.SetColor("_Color", Color.green);
+			MeshRenderer bodyRenderer = CarBody[5].GetComponent<MeshRenderer>();
+			bodyRenderer.material.shader = Shader.Find("Legacy Shaders/VertexLit");
+			bodyRenderer.material.SetColor("_Color", Color.green);
 		}
 	}
 
@@ -282,39 +282,39 @@ public class ChangeCarColor : MonoBehaviour
 		// inactive.
 		if (CarBody[0].activeInHierarchy)
 		{
-			MeshRenderer component = CarBody[0].GetComponent<MeshRenderer>();
-			component.material.shader = Shader.Find("Legacy Shaders/VertexLit");
-			component.material.SetColor("_Color", Color.blue);
+			MeshRenderer bodyRenderer = CarBody[0].GetComponent<MeshRenderer>();
+			bodyRenderer.material.shader = Shader.Find("Legacy Shaders/VertexLit");
+			bodyRenderer.material.SetColor("_Color", Color.blue);
 		}
 		else if (CarBody[1].activeInHierarchy)
 		{
-			MeshRenderer component2 = CarBody[1].GetComponent<MeshRenderer>();
-			component2.material.shader = Shader.Find("Legacy Shaders/VertexLit");
-			component2.material.SetColor("_Color", Color.blue);
+			MeshRenderer bodyRenderer = CarBody[1].GetComponent<MeshRenderer>();
+			bodyRenderer.material.shader = Shader.Find("Legacy Shaders/VertexLit");
+			bodyRenderer.material.SetColor("_Color", Color.blue);
 		}
 		else if (CarBody[2].activeInHierarchy)
 		{
-			MeshRenderer component3 = CarBody[2].GetComponent<MeshRenderer>();
-			component3.material.shader = Shader.Find("Legacy Shaders/VertexLit");
-			component3.material.SetColor("_Color", Color.blue);
+			MeshRenderer bodyRenderer = CarBody[2].GetComponent<MeshRenderer>();
+			bodyRenderer.material.shader = Shader.Find("Legacy Shaders/VertexLit");
+			bodyRenderer.material.SetColor("_Color", Color.blue);
 		}
 		else if (CarBody[3].activeInHierarchy)
 		{
-			MeshRenderer component4 = CarBody[3].GetComponent<MeshRenderer>();
-			component4.material.shader = Shader.Find("Legacy Shaders/VertexLit");
-			component4.material.SetColor("_Color", Color.blue);
+			MeshRenderer bodyRenderer = CarBody[3].GetComponent<MeshRenderer>();
+			bodyRenderer.material.shader = Shader.Find("Legacy Shaders/VertexLit");
+			bodyRenderer.material.SetColor("_Color", Color.blue);
 		}
 		else if (CarBody[4].activeInHierarchy)
 		{
-			MeshRenderer component5 = CarBody[4].GetComponent<MeshRenderer>();
-			component5.material.shader = Shader.Find("Legacy Shaders/VertexLit");
-			component5.material.SetColor("_Color", Color.blue);
+			MeshRenderer bodyRenderer = CarBody[4].GetComponent<MeshRenderer>();
+			bodyRenderer.material.shader = Shader.Find("Legacy Shaders/VertexLit");
+			bodyRenderer.material.SetColor("_Color", Color.blue);
 		}
 		else if (CarBody[5].activeInHierarchy)
 		{
-			MeshRenderer component6 = CarBody[5].GetComponent<MeshRenderer>();
-			component6.material.shader = Shader.Find("Legacy Shaders/VertexLit");
-			component6.material.SetColor("_Color", Color.blue);
+			MeshRenderer bodyRenderer = CarBody[5].GetComponent<MeshRenderer>();
+			bodyRenderer.material.shader = Shader.Find("Legacy Shaders/VertexLit");
+			bodyRenderer.material.SetColor("_Color", Color.blue);
 		}
 	}
 }

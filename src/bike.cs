@@ -60,15 +60,15 @@ public class bike : MonoBehaviour {
 		Camera.main.fieldOfView = Mathf.Lerp(Camera.main.fieldOfView,60f+Mesh.GetComponent<Rigidbody>().velocity.magnitude*3.06f/2,15*Time.deltaTime);
 
 		Debug.Log (Mesh.GetComponent<Rigidbody> ().velocity.magnitude*(3.6f));
-		ConfigurableJoint ac = OnTeker.GetComponent<ConfigurableJoint> ();
-		ConfigurableJoint ca = direksiyon.GetComponent<ConfigurableJoint> ();
+		ConfigurableJoint onTekerJoint = OnTeker.GetComponent<ConfigurableJoint> ();
+		ConfigurableJoint direksiyonJoint = direksiyon.GetComponent<ConfigurableJoint> ();
 		if (Input.GetKey(KeyCode.A))
 
 		{
 			// A quaternion of (0,0,1,1) normalizes to a 90 degree roll about Z. With deltaTime as
 			// t, each frame covers only a small share of the remaining angle.
-			ac.targetRotation = Quaternion.Slerp(ac.targetRotation, new Quaternion(0, 0, 1, 1), Time.deltaTime);
-			ca.targetRotation = Quaternion.Slerp (ca.targetRotation, new Quaternion (0, 0, 1, 1), Time.deltaTime);
+			onTekerJoint.targetRotation = Quaternion.Slerp(onTekerJoint.targetRotation, new Quaternion(0, 0, 1, 1), Time.deltaTime);
+			direksiyonJoint.targetRotation = Quaternion.Slerp (direksiyonJoint.targetRotation, new Quaternion (0, 0, 1, 1), Time.deltaTime);
 			// localEulerAngles stay within 0 to 360, so A yaws only below 30 or from 180 upward.
 			// Anywhere else, Y rotation is frozen.
 			if(Mathf.Abs (Mesh.localEulerAngles.y) % 360 < 30 || Mathf.Abs (Mesh.localEulerAngles.y) % 360 >= 180 && Mathf.Abs (Mesh.localEulerAngles.y) % 360 <= 360) {
@@ -83,8 +83,8 @@ public class bike : MonoBehaviour {
 		}
 		else if(Input.GetKey(KeyCode.D))
 		{
-			ac.targetRotation = Quaternion.Slerp(ac.targetRotation, new Quaternion(0, 0, -1, 1), Time.deltaTime);
-			ca.targetRotation = Quaternion.Slerp (ca.targetRotation, new Quaternion (0, 0, -1, 1), Time.deltaTime);
+			onTekerJoint.targetRotation = Quaternion.Slerp(onTekerJoint.targetRotation, new Quaternion(0, 0, -1, 1), Time.deltaTime);
+			direksiyonJoint.targetRotation = Quaternion.Slerp (direksiyonJoint.targetRotation, new Quaternion (0, 0, -1, 1), Time.deltaTime);
 
 			// This mirrors A: D yaws above 330 or from 0 to 180.
 			if(Mathf.Abs (Mesh.localEulerAngles.y) % 360 > 330 || Mathf.Abs (Mesh.localEulerAngles.y) % 360 >= 0 && Mathf.Abs (Mesh.localEulerAngles.y) % 360 <= 180) {
@@ -99,8 +99,8 @@ public class bike : MonoBehaviour {
 		}
 		else
 		{
-			ac.targetRotation = Quaternion.Slerp(ac.targetRotation, new Quaternion(0, 0, 0, 1), 15*Time.deltaTime);
-			ca.targetRotation = Quaternion.Slerp (ca.targetRotation, new Quaternion (0, 0, 0, 1),15* Time.deltaTime);
+			onTekerJoint.targetRotation = Quaternion.Slerp(onTekerJoint.targetRotation, new Quaternion(0, 0, 0, 1), 15*Time.deltaTime);
+			direksiyonJoint.targetRotation = Quaternion.Slerp (direksiyonJoint.targetRotation, new Quaternion (0, 0, 0, 1),15* Time.deltaTime);
 
 			// With no key held, the torque turns yaw back toward 0 from either side. From 350 to
 			// 10 and from 180 to 190, Y rotation is frozen instead.
