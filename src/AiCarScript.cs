@@ -25,7 +25,7 @@ public class AiCarScript : MonoBehaviour {
 	public float currentSpeed;
 	public bool isBreaking;
 	public bool inSector;
-	private int flag;
+	private int sensorHits;
 	private Rigidbody myRigid;
 	List<Transform> nodes= new List<Transform> ();
 	public float testSteer;
@@ -66,9 +66,9 @@ public class AiCarScript : MonoBehaviour {
 
 	void Update () {
 
-		// flag counts sensor hits. While it is nonzero, path steering is skipped so the avoidance
-		// steer angle is not overwritten.
-		if(flag == 0)
+		// While any sensor hit is counted, path steering is skipped so the avoidance steer angle is
+		// not overwritten.
+		if(sensorHits == 0)
 		{
 			GetSteer ();
 		}
@@ -182,7 +182,7 @@ public class AiCarScript : MonoBehaviour {
 	 
 	void OnlyStopSensor()
 	{
-		flag = 0;
+		sensorHits = 0;
 		pos = new Vector3 (sensorCikis.position.x, sensorCikis.position.y, sensorCikis.position.z);
 		pos += sensorCikis.forward * frontSensorStarPoint;
 		pos2 = new Vector3 (sensorCikis2.position.x, sensorCikis2.position.y, sensorCikis2.position.z);
@@ -190,7 +190,7 @@ public class AiCarScript : MonoBehaviour {
 		if (Physics.Raycast (pos, transform.forward, out hit, sensorLenght,1 << LayerMask.NameToLayer("Tetikle")) || Physics.Raycast (pos2, transform.forward, out hit, sensorLenght,1 << LayerMask.NameToLayer("Tetikle"))
 			) {
 			stopSensor = true;
-			flag++;
+			sensorHits++;
 			RL.motorTorque= 0f;
 			RR.motorTorque= 0f;
 			FR.motorTorque= 0f;
@@ -217,7 +217,7 @@ public class AiCarScript : MonoBehaviour {
 		// Negative values steer left and positive values steer right. Hits on the right push
 		// negative, hits on the left push positive. Terrain hits are ignored.
 		avoidSenstivity= 0f;
-		flag = 0;
+		sensorHits = 0;
 		rightAngle = Quaternion.AngleAxis (frontSensorAngle, transform.up) * transform.forward;
 
 		leftAngle = Quaternion.AngleAxis (-frontSensorAngle, transform.up) * transform.forward;
@@ -227,7 +227,7 @@ public class AiCarScript : MonoBehaviour {
 		pos += transform.up;
 		if (Physics.Raycast (pos, transform.forward, out hit, sensorLenght)) {
 			if (hit.transform.tag != "Terrain") {
-				flag++;
+				sensorHits++;
 				RL.brakeTorque = decellarationSpeed;
 				RR.brakeTorque = decellarationSpeed;
 			}
@@ -238,13 +238,13 @@ public class AiCarScript : MonoBehaviour {
 		pos += transform.right * frontSensorSideDist;
 		if (Physics.Raycast (pos, transform.forward, out hit, sensorLenght)) {
 			if (hit.transform.tag != "Terrain") {
-				flag++;
+				sensorHits++;
 				avoidSenstivity -= 1f;
 			}
 		} else if (Physics.Raycast (pos, rightAngle, out hit, sensorLenght)) {
 			if (hit.transform.tag != "Terrain") {
 				avoidSenstivity -= 0.5f;
-				flag++;
+				sensorHits++;
 			}
 		}
 
@@ -254,26 +254,26 @@ public class AiCarScript : MonoBehaviour {
 		pos -= transform.right * frontSensorSideDist;
 		if (Physics.Raycast (pos, transform.forward, out hit, sensorLenght)) {
 			if (hit.transform.tag != "Terrain") {
-				flag++;
+				sensorHits++;
 
 				avoidSenstivity += 1f;
 			}
 		}else if (Physics.Raycast (pos, leftAngle, out hit, sensorLenght)) {
 			if (hit.transform.tag != "Terrain") {
-				flag++;
+				sensorHits++;
 				avoidSenstivity += 0.5f;
 			}
 		}
 
 		if (Physics.Raycast (transform.position, transform.right, out hit, sidewaySensorLenght)) {
 			if (hit.transform.tag != "Terrain") {
-				flag++;
+				sensorHits++;
 				avoidSenstivity -= 1f;
 			}
 		}
 		if (Physics.Raycast (transform.position, -transform.right, out hit, sidewaySensorLenght)) {
 			if (hit.transform.tag != "Terrain") {
-				flag++;
+				sensorHits++;
 				avoidSenstivity += 1f;
 			}
 		}
@@ -291,7 +291,7 @@ public class AiCarScript : MonoBehaviour {
 		}
 		}
 
-		if (flag != 0) {
+		if (sensorHits != 0) {
 			AvoidSteer (avoidSenstivity);
 		}
 

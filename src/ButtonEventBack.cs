@@ -6,20 +6,20 @@ using UnityEngine.EventSystems;
 
 public class ButtonEventBack : MonoBehaviour, IPointerDownHandler, IPointerUpHandler
 {
-    Camera myCamera;
-    Camera myCamera2;
+    Camera doorCamera;
+    Camera mainCamera;
     IEnumerator coroutine;
-    GameObject mniCam;
+    GameObject miniCam;
     /// <summary>
-    /// Pointer handlers below do nothing until WaitAndPrint assigns the cameras, 3.5 seconds after
-    /// Start.
+    /// Pointer handlers below do nothing until WaitAndFindCameras assigns the cameras, 3.5 seconds
+    /// after Start.
     /// </summary>
     private void Start()
     {
-        coroutine = WaitAndPrint(3.5f);
+        coroutine = WaitAndFindCameras(3.5f);
         StartCoroutine(coroutine);
         // GameObject.Find returns only active objects, so MiniCam must be active when Start runs.
-        mniCam = GameObject.Find("MiniCam");
+        miniCam = GameObject.Find("MiniCam");
     }
 
     /// <summary>
@@ -28,12 +28,12 @@ public class ButtonEventBack : MonoBehaviour, IPointerDownHandler, IPointerUpHan
     /// </summary>
     public void OnPointerDown(PointerEventData eventData)
     {
-        if (myCamera == null)
+        if (doorCamera == null)
             return;
-        myCamera.enabled = true;
-		myCamera2.enabled = false;
-		mniCam.SetActive (false);
-        myCamera.GetComponent<AudioListener>().enabled = true;
+        doorCamera.enabled = true;
+		mainCamera.enabled = false;
+		miniCam.SetActive (false);
+        doorCamera.GetComponent<AudioListener>().enabled = true;
     }
 
     /// <summary>
@@ -41,22 +41,22 @@ public class ButtonEventBack : MonoBehaviour, IPointerDownHandler, IPointerUpHan
     /// </summary>
     public void OnPointerUp(PointerEventData eventData)
     {
-        if (myCamera == null)
+        if (doorCamera == null)
             return;
-        myCamera.enabled = false;
-        myCamera2.enabled = true;
-        myCamera.GetComponent<AudioListener>().enabled = false;
-        mniCam.SetActive(true);
+        doorCamera.enabled = false;
+        mainCamera.enabled = true;
+        doorCamera.GetComponent<AudioListener>().enabled = false;
+        miniCam.SetActive(true);
     }
 
-    IEnumerator WaitAndPrint(float waitTime)
+    IEnumerator WaitAndFindCameras(float waitTime)
     {
         yield return new WaitForSeconds(waitTime);
         // In the scene named here both cameras stay unassigned.
         if (SceneManager.GetActiveScene().name != "Perde 10 - Multiplayer")
         {
-            myCamera = GameObject.FindWithTag("door").GetComponent<Camera>();
-            myCamera2 = GameObject.FindWithTag("MainCamera").GetComponent<Camera>();
+            doorCamera = GameObject.FindWithTag("door").GetComponent<Camera>();
+            mainCamera = GameObject.FindWithTag("MainCamera").GetComponent<Camera>();
         }
         
     }

@@ -21,11 +21,11 @@ public class Counter : MonoBehaviour
     public Text MoneyText;
     public float xTime = 50f;
     bool gameMod;
-    private bool temp = true;
+    private bool timeOutPending = true;
     public bool isWinTheGame = false;
     private float seconds;
     private bool isFinishGame;
-    bool temmp = false;
+    bool winnerPaid = false;
     GameSenarioScript gms;
     void Start()
     {
@@ -42,16 +42,16 @@ public class Counter : MonoBehaviour
     }
     void LateUpdate()
     {
-        // Time ran out before a finish: show the finish screen with nothing earned; clearing temp
-        // keeps this from repeating.
-        if (xTime <= .1 && temp && !isWinTheGame && !temmp)
+        // Time ran out before a finish: show the finish screen with nothing earned; clearing
+        // timeOutPending keeps this from repeating.
+        if (xTime <= .1 && timeOutPending && !isWinTheGame && !winnerPaid)
         {
             isFinishGame = true;
             myGameSenario.RccCanvas.SetActive(false);
             myGameSenario.finishCanvas.SetActive(true);
             MoneyText.text = "0 $";
             isWinTheGame = false;
-            temp = false;
+            timeOutPending = false;
         }
         else
         {
@@ -69,8 +69,8 @@ public class Counter : MonoBehaviour
 
     }
     /// <summary>
-    /// Pays once: clearing isWinTheGame makes later calls do nothing, and setting temmp stops the
-    /// time-out branch.
+    /// Pays once: clearing isWinTheGame makes later calls do nothing, and setting winnerPaid stops
+    /// the time-out branch.
     /// </summary>
     public void WinnerFinish()
     {
@@ -80,31 +80,28 @@ public class Counter : MonoBehaviour
             // rank2Money, and above 0 earns rank3Money; 0 or less pays nothing.
             if (xTime >= rank1Time)
             {
-                int gecici = PlayerPrefs.GetInt("PlayerMoney");
-                PlayerPrefs.SetInt("PlayerMoney", gecici + rank1Money);
+                PlayerPrefs.SetInt("PlayerMoney", PlayerPrefs.GetInt("PlayerMoney") + rank1Money);
                 MoneyText.text = rank1Money.ToString();
                 gms.finishRank1.text = PlayerPrefs.GetString("PlayerName");
                 gms.earnedCarMoney = rank1Money;
             }
             else if (xTime < rank1Time && xTime >= rank2Time)
             {
-                int gecici = PlayerPrefs.GetInt("PlayerMoney");
-                PlayerPrefs.SetInt("PlayerMoney", gecici + rank2Money);
+                PlayerPrefs.SetInt("PlayerMoney", PlayerPrefs.GetInt("PlayerMoney") + rank2Money);
                 MoneyText.text = rank2Money.ToString();
                 gms.finishRank1.text = PlayerPrefs.GetString("PlayerName");
                 gms.earnedCarMoney = rank2Money;
             }
             else if (xTime < rank2Time && xTime > 0)
             {
-                int gecici = PlayerPrefs.GetInt("PlayerMoney");
-                PlayerPrefs.SetInt("PlayerMoney", gecici + rank3Money);
+                PlayerPrefs.SetInt("PlayerMoney", PlayerPrefs.GetInt("PlayerMoney") + rank3Money);
                 MoneyText.text = rank3Money.ToString();
                 gms.finishRank1.text = PlayerPrefs.GetString("PlayerName");
                 gms.earnedCarMoney = rank3Money;
             }
-            temp = false;
+            timeOutPending = false;
             isWinTheGame = false;
-            temmp = true;
+            winnerPaid = true;
 
         }
     }

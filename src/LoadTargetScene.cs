@@ -14,7 +14,7 @@ public class LoadTargetScene : MonoBehaviour
         if (num == -1)  //random level
         {
             numm = num;
-            StartCoroutine(Example());
+            StartCoroutine(LoadSelectedMap());
         }
         else if(num==0)
         {
@@ -32,7 +32,7 @@ public class LoadTargetScene : MonoBehaviour
 
     public SelectMap selecedMap;
     private int numm;
-    IEnumerator Example()
+    IEnumerator LoadSelectedMap()
     {
         // The button is disabled from the tap until half a second after the load, so that a second
         // tap cannot start another load.

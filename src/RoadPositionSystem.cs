@@ -50,7 +50,7 @@ public class RoadPositionSystem : MonoBehaviour
 		// called.
 		if(SceneManager.GetActiveScene ().name != "RCC City Photon")
 		{
-			coroutine = WaitAndPrint(1.0f);
+			coroutine = WaitAndBuildWalls(1.0f);
 			StartCoroutine(coroutine);
 		}
 		
@@ -101,7 +101,7 @@ public class RoadPositionSystem : MonoBehaviour
 
 	}
 
-	IEnumerator WaitAndPrint(float waitTime) {
+	IEnumerator WaitAndBuildWalls(float waitTime) {
 		// Cars are collected once, one second after Start. A CarHandler that appears later is
 		// never ranked.
 		yield return new WaitForSeconds(waitTime);

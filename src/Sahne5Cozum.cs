@@ -13,11 +13,11 @@ public class Sahne5Cozum : MonoBehaviour
 	// Use this for initialization
 	void Start ()
 	{
-		coroutine=WaitAndPrint(2);
+		coroutine=WaitAndSwapSideways(2);
 		StartCoroutine(coroutine);
 	}
 
-	IEnumerator WaitAndPrint (float waitTime)
+	IEnumerator WaitAndSwapSideways (float waitTime)
 	{
 		yield return new WaitForSeconds (waitTime);
 		

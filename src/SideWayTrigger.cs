@@ -32,7 +32,7 @@ public class SideWayTrigger : MonoBehaviour
     string lvlName;
     float timer, seconds;
     float minDist = 999999;
-    float temp;
+    float distance;
     int point;
 
     Transform tempTransform;
@@ -92,12 +92,12 @@ public class SideWayTrigger : MonoBehaviour
         }
         // The reset button is looked up after 6.2 seconds, so it must exist under the "Reset" tag
         // by then.
-        coroutine = WaitAndPrint(6.2f);
+        coroutine = WaitAndHookResetButton(6.2f);
         StartCoroutine(coroutine);
     }
 
 
-    private IEnumerator WaitAndPrint(float waitTime)
+    private IEnumerator WaitAndHookResetButton(float waitTime)
     {
         yield return new WaitForSeconds(waitTime);
         if (transform.tag == "Player")
@@ -138,11 +138,11 @@ public class SideWayTrigger : MonoBehaviour
             GetComponent<Rigidbody>().isKinematic = true;
             for (int i = 0; i < pointList.Count; i++)
             {
-                temp = Vector3.Distance(transform.position,
+                distance = Vector3.Distance(transform.position,
                 ((Transform)pointList[i]).position);
-                if (temp < minDist)
+                if (distance < minDist)
                 {
-                    minDist = temp;
+                    minDist = distance;
                     point = i;
                 }
             }
@@ -155,7 +155,7 @@ public class SideWayTrigger : MonoBehaviour
             Quaternion.Euler(t.eulerAngles.x,
             t.eulerAngles.y, t.eulerAngles.z);
             minDist = 999999;
-            temp = 0;
+            distance = 0;
             seconds = 0;
             timer = 0;
             GetComponent<Rigidbody>().isKinematic = false;
@@ -165,11 +165,11 @@ public class SideWayTrigger : MonoBehaviour
             GetComponent<Rigidbody>().isKinematic = true;
             for (int i = 0; i < pointList.Count; i++)
             {
-                temp = Vector3.Distance(transform.position,
+                distance = Vector3.Distance(transform.position,
                 ((Transform)pointList[i]).position);
-                if (temp < minDist)
+                if (distance < minDist)
                 {
-                    minDist = temp;
+                    minDist = distance;
                     point = i;
                 }
             }
@@ -182,7 +182,7 @@ public class SideWayTrigger : MonoBehaviour
             Quaternion.Euler(t.eulerAngles.x,
             t.eulerAngles.y, t.eulerAngles.z);
             minDist = 999999;
-            temp = 0;
+            distance = 0;
             seconds = 0;
             timer = 0;
             GetComponent<Rigidbody>().isKinematic = false;
@@ -201,7 +201,7 @@ public class SideWayTrigger : MonoBehaviour
         {
             sidewayTime = 0;
             minDist = 999999;
-            temp = 0;
+            distance = 0;
             seconds = 0;
             timer = 0;
         }
@@ -375,8 +375,7 @@ public class SideWayTrigger : MonoBehaviour
                             myGameSenarioScript.earnedMoneyText.text = myGameSenarioScript.RankMoney1 + " $";
                             myGameSenarioScript.earnedCarMoney = myGameSenarioScript.RankMoney1;
 
-                            int currentMoney = PlayerPrefs.GetInt("PlayerMoney");
-                            PlayerPrefs.SetInt("PlayerMoney", currentMoney + myGameSenarioScript.RankMoney1);
+                            PlayerPrefs.SetInt("PlayerMoney", PlayerPrefs.GetInt("PlayerMoney") + myGameSenarioScript.RankMoney1);
 
 
 
@@ -393,8 +392,7 @@ public class SideWayTrigger : MonoBehaviour
 
                         myGameSenarioScript.earnedMoneyText.text = myGameSenarioScript.RankMoney2 + " $";
                         myGameSenarioScript.earnedCarMoney = myGameSenarioScript.RankMoney2;
-                        int currentMoney = PlayerPrefs.GetInt("PlayerMoney");
-                        PlayerPrefs.SetInt("PlayerMoney", currentMoney + myGameSenarioScript.RankMoney2);
+                        PlayerPrefs.SetInt("PlayerMoney", PlayerPrefs.GetInt("PlayerMoney") + myGameSenarioScript.RankMoney2);
                     }
                     else if (myGameSenarioScript.finisedGame[2].ToString() == name)
                     {
@@ -405,8 +403,7 @@ public class SideWayTrigger : MonoBehaviour
                         myGameSenarioScript.earnedMoneyText.text = myGameSenarioScript.RankMoney3 + " $";
                         myGameSenarioScript.earnedCarMoney = myGameSenarioScript.RankMoney3;
 
-                        int currentMoney = PlayerPrefs.GetInt("PlayerMoney");
-                        PlayerPrefs.SetInt("PlayerMoney", currentMoney + myGameSenarioScript.RankMoney3);
+                        PlayerPrefs.SetInt("PlayerMoney", PlayerPrefs.GetInt("PlayerMoney") + myGameSenarioScript.RankMoney3);
                     }
                     else if (myGameSenarioScript.finisedGame[3].ToString() == name)
                     {
@@ -416,8 +413,7 @@ public class SideWayTrigger : MonoBehaviour
 
                         myGameSenarioScript.earnedMoneyText.text = myGameSenarioScript.RankMoney4 + " $";
                         myGameSenarioScript.earnedCarMoney = myGameSenarioScript.RankMoney4;
-                        int currentMoney = PlayerPrefs.GetInt("PlayerMoney");
-                        PlayerPrefs.SetInt("PlayerMoney", currentMoney + myGameSenarioScript.RankMoney4);
+                        PlayerPrefs.SetInt("PlayerMoney", PlayerPrefs.GetInt("PlayerMoney") + myGameSenarioScript.RankMoney4);
                     }
 
 

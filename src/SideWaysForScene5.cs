@@ -12,7 +12,7 @@ public class SideWaysForScene5 : MonoBehaviour
     public int resTime = 3;
     public Transform restartPoint, restartPoint2;
     ArrayList pointList = new ArrayList();
-    ArrayList pointList3 = new ArrayList();
+    ArrayList pointList2 = new ArrayList();
     public GameSenarioScript myGameSenarioScript;
     int raceTour = 2;
     //Race Tour
@@ -32,7 +32,7 @@ public class SideWaysForScene5 : MonoBehaviour
     /// can never find a closer point.
     /// </summary>
     float minDist = 999999;
-    float temp;
+    float distance;
     int point;
 
     Transform tempTransform;
@@ -69,7 +69,7 @@ public class SideWaysForScene5 : MonoBehaviour
         }
         for (int i = 0; i < restartPoint2.childCount; i++)
         {
-            pointList3.Add(restartPoint2.GetChild(i));
+            pointList2.Add(restartPoint2.GetChild(i));
         }
 
         // The GameObject name is replaced by the display name, and the finish ranking later
@@ -130,11 +130,11 @@ public class SideWaysForScene5 : MonoBehaviour
             GetComponent<Rigidbody>().isKinematic = true;
             for (int i = 0; i < pointList.Count; i++)
             {
-                temp = Vector3.Distance(transform.position,
+                distance = Vector3.Distance(transform.position,
                 ((Transform)pointList[i]).position);
-                if (temp < minDist)
+                if (distance < minDist)
                 {
-                    minDist = temp;
+                    minDist = distance;
                     point = i;
                 }
             }
@@ -151,7 +151,7 @@ public class SideWaysForScene5 : MonoBehaviour
             // Restoring the sentinel and clearing the timers lets the next stuck period start
             // counting from zero.
             minDist = 999999;
-            temp = 0;
+            distance = 0;
             seconds = 0;
             timer = 0;
             GetComponent<Rigidbody>().isKinematic = false;
@@ -159,13 +159,13 @@ public class SideWaysForScene5 : MonoBehaviour
         else if (controlCP3 == true)
         {
             GetComponent<Rigidbody>().isKinematic = true;
-            for (int i = 0; i < pointList3.Count; i++)
+            for (int i = 0; i < pointList2.Count; i++)
             {
-                temp = Vector3.Distance(transform.position,
-                ((Transform)pointList3[i]).position);
-                if (temp < minDist)
+                distance = Vector3.Distance(transform.position,
+                ((Transform)pointList2[i]).position);
+                if (distance < minDist)
                 {
-                    minDist = temp;
+                    minDist = distance;
                     point = i;
                 }
             }
@@ -178,7 +178,7 @@ public class SideWaysForScene5 : MonoBehaviour
             Quaternion.Euler(t.eulerAngles.x,
             t.eulerAngles.y, t.eulerAngles.z);
             minDist = 999999;
-            temp = 0;
+            distance = 0;
             seconds = 0;
             timer = 0;
             GetComponent<Rigidbody>().isKinematic = false;
@@ -200,7 +200,7 @@ public class SideWaysForScene5 : MonoBehaviour
         {
             sidewayTime = 0;
             minDist = 999999;
-            temp = 0;
+            distance = 0;
             seconds = 0;
             timer = 0;
         }
@@ -385,8 +385,7 @@ public class SideWaysForScene5 : MonoBehaviour
                         // Prize money is added to the saved total each time this branch runs;
                         // PlayerPrefs.GetInt returns 0 when the key is absent.
                         myGameSenarioScript.earnedMoneyText.text = myGameSenarioScript.RankMoney1 + " $";
-                        int currentMoney = PlayerPrefs.GetInt("PlayerMoney");
-                        PlayerPrefs.SetInt("PlayerMoney", currentMoney + myGameSenarioScript.RankMoney1);
+                        PlayerPrefs.SetInt("PlayerMoney", PlayerPrefs.GetInt("PlayerMoney") + myGameSenarioScript.RankMoney1);
                     }
                     else if (myGameSenarioScript.finisedGame[1].ToString() == name)
                     {
@@ -394,8 +393,7 @@ public class SideWaysForScene5 : MonoBehaviour
                         myGameSenarioScript.playerFinishRank.text = "2.";
 
                         myGameSenarioScript.earnedMoneyText.text = myGameSenarioScript.RankMoney2 + " $";
-                        int currentMoney = PlayerPrefs.GetInt("PlayerMoney");
-                        PlayerPrefs.SetInt("PlayerMoney", currentMoney + myGameSenarioScript.RankMoney2);
+                        PlayerPrefs.SetInt("PlayerMoney", PlayerPrefs.GetInt("PlayerMoney") + myGameSenarioScript.RankMoney2);
                     }
                     else if (myGameSenarioScript.finisedGame[2].ToString() == name)
                     {
@@ -403,8 +401,7 @@ public class SideWaysForScene5 : MonoBehaviour
                         myGameSenarioScript.playerFinishRank.text = "3.";
 
                         myGameSenarioScript.earnedMoneyText.text = myGameSenarioScript.RankMoney3 + " $";
-                        int currentMoney = PlayerPrefs.GetInt("PlayerMoney");
-                        PlayerPrefs.SetInt("PlayerMoney", currentMoney + myGameSenarioScript.RankMoney3);
+                        PlayerPrefs.SetInt("PlayerMoney", PlayerPrefs.GetInt("PlayerMoney") + myGameSenarioScript.RankMoney3);
                     }
                     else if (myGameSenarioScript.finisedGame[3].ToString() == name)
                     {
@@ -412,8 +409,7 @@ public class SideWaysForScene5 : MonoBehaviour
                         myGameSenarioScript.playerFinishRank.text = "4.";
 
                         myGameSenarioScript.earnedMoneyText.text = myGameSenarioScript.RankMoney4 + " $";
-                        int currentMoney = PlayerPrefs.GetInt("PlayerMoney");
-                        PlayerPrefs.SetInt("PlayerMoney", currentMoney + myGameSenarioScript.RankMoney4);
+                        PlayerPrefs.SetInt("PlayerMoney", PlayerPrefs.GetInt("PlayerMoney") + myGameSenarioScript.RankMoney4);
                     }
                     // After finishing, the player's car is handed to the AI controller so it keeps
                     // driving along the waypoints.

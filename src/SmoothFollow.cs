@@ -37,11 +37,11 @@ public class SmoothFollow : MonoBehaviour
     {
         // Door lookup waits two seconds, giving the player car time to exist in the scene before
         // the search runs.
-        coroutine = WaitAndPrint(2.0f);
+        coroutine = WaitAndFindDoor(2.0f);
         StartCoroutine(coroutine);
     }
     
-    IEnumerator WaitAndPrint(float waitTime)
+    IEnumerator WaitAndFindDoor(float waitTime)
     {     
         yield return new WaitForSeconds(waitTime);
         // Only a door parented directly under the object tagged "Player" is taken; if several

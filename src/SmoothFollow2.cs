@@ -14,12 +14,12 @@ public class SmoothFollow2 : MonoBehaviour
     public float damping = 5.0f;
     public bool smoothRotation = true;
     public float rotationDamping = 10.0f;
-    bool temp = true;
+    bool follow = true;
 
 
     void Update()
     {
-        if (temp)
+        if (follow)
         {
             // Calculate the wanted position behind the target
             Vector3 wantedPosition = target.TransformPoint(0, height, -distance);
@@ -39,7 +39,7 @@ public class SmoothFollow2 : MonoBehaviour
         }
         else
         {
-            temp = false;
+            follow = false;
         }
 
     }

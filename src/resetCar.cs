@@ -4,9 +4,9 @@ using System.Collections;
 public class resetCar : MonoBehaviour {
 
 	public GameObject currentCar;
-	private float temp, minDist=999999.0f;
+	private float distance, minDist=999999.0f;
 	private int point;
-	private Transform tempTransform;
+	private Transform nearestPoint;
 
 	ArrayList pointList = new ArrayList ();
 	
@@ -24,15 +24,15 @@ public class resetCar : MonoBehaviour {
 		// Picks the child nearest the car; ties keep the lower index because the comparison is
 		// strict.
 		for (int i = 0; i < pointList.Count; i++) {
-			temp = (Vector3.Distance(currentCar.transform.position, ((Transform)pointList[i]).position));
-			if(temp<minDist){
-				minDist=temp;
+			distance = (Vector3.Distance(currentCar.transform.position, ((Transform)pointList[i]).position));
+			if(distance<minDist){
+				minDist=distance;
 				point=i;
 			}
 		}
-		tempTransform = transform.GetChild (point);
-		currentCar.transform.position = tempTransform.position;
-		currentCar.transform.rotation = Quaternion.Euler (tempTransform.eulerAngles.x, tempTransform.eulerAngles.y, tempTransform.eulerAngles.z);
+		nearestPoint = transform.GetChild (point);
+		currentCar.transform.position = nearestPoint.position;
+		currentCar.transform.rotation = Quaternion.Euler (nearestPoint.eulerAngles.x, nearestPoint.eulerAngles.y, nearestPoint.eulerAngles.z);
 		// Reset so the next call compares against fresh distances.
 		minDist = 999999.0f;
 		currentCar.transform.GetComponent<Rigidbody> ().isKinematic = false;
