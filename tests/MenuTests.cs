@@ -5,7 +5,7 @@ using UnityEngine.UI;
 using Xunit;
 using net.krej.AutoQualityChooser;
 
-// Jobs 1 to 13: the menu and its settings.
+// The menu and its settings.
 public class MenuTests : GameTest
 {
     [Fact]

@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// Jobs 27 to 39: a race from the start to the prize, and the scripts that run during it.
+// A race from the start to the prize, and the scripts that run during it.
 public class RaceTests : GameTest
 {
     // A track scene as the game's scenes hold it: the scenario, the HUD, the rivals, the car

@@ -4,7 +4,7 @@ using UnityEngine.Advertisements;
 using UnityEngine.UI;
 using Xunit;
 
-// Jobs 14 to 26: maps, tracks, cars, upgrades, skins, panels, ads and money labels.
+// Maps, tracks, cars, upgrades, skins, panels, ads and money labels.
 public class ShopTests : GameTest
 {
     private static string Maps()
