@@ -1363,18 +1363,18 @@ public class UpgradeCarScript : MonoBehaviour
             else if (PlayerPrefs.GetInt("upgradeAcceleration0") == 1)
             {
                 acceloUpgradeButton.text = "2000$";
-                UseLerp(acceloImage, 0.333f);
+                SetFill(acceloImage, 0.333f);
             }
             else if (PlayerPrefs.GetInt("upgradeAcceleration0") == 2)
             {
                 acceloUpgradeButton.text = "2500$";
-                UseLerp(acceloImage, 0.666f);
+                SetFill(acceloImage, 0.666f);
             }
             else if (PlayerPrefs.GetInt("upgradeAcceleration0") == 3)
             {
                 // FULL marks the cap. The bar is set to 0.999, just short of 1.
                 acceloUpgradeButton.text = "FULL";
-                UseLerp(acceloImage, 0.999f);
+                SetFill(acceloImage, 0.999f);
             }
 
             if (PlayerPrefs.GetInt("upgradeSpeed0") == 0)
@@ -1384,17 +1384,17 @@ public class UpgradeCarScript : MonoBehaviour
             else if (PlayerPrefs.GetInt("upgradeSpeed0") == 1)
             {
                 maxSpeedUpgradeButton.text = "2000$";
-                UseLerp(maxSpeedImage, 0.333f);
+                SetFill(maxSpeedImage, 0.333f);
             }
             else if (PlayerPrefs.GetInt("upgradeSpeed0") == 2)
             {
                 maxSpeedUpgradeButton.text = "2500$";
-                UseLerp(maxSpeedImage, 0.666f);
+                SetFill(maxSpeedImage, 0.666f);
             }
             else if (PlayerPrefs.GetInt("upgradeSpeed0") == 3)
             {
                 maxSpeedUpgradeButton.text = "FULL";
-                UseLerp(maxSpeedImage, 0.999f);
+                SetFill(maxSpeedImage, 0.999f);
             }
 
             if (PlayerPrefs.GetInt("upgradeBrake0") == 0)
@@ -1404,17 +1404,17 @@ public class UpgradeCarScript : MonoBehaviour
             else if (PlayerPrefs.GetInt("upgradeBrake0") == 1)
             {
                 brakeUpgradeButton.text = "2000$";
-                UseLerp(brakeImage, 0.333f);
+                SetFill(brakeImage, 0.333f);
             }
             else if (PlayerPrefs.GetInt("upgradeBrake0") == 2)
             {
                 brakeUpgradeButton.text = "2500$";
-                UseLerp(brakeImage, 0.666f);
+                SetFill(brakeImage, 0.666f);
             }
             else if (PlayerPrefs.GetInt("upgradeBrake0") == 3)
             {
                 brakeUpgradeButton.text = "FULL";
-                UseLerp(brakeImage, 0.999f);
+                SetFill(brakeImage, 0.999f);
             }
 
             // Nitro label: the single price while the flag is 0, and FULL once it is 1.
@@ -1425,7 +1425,7 @@ public class UpgradeCarScript : MonoBehaviour
             else if (PlayerPrefs.GetInt("upgradeNOS0") == 1)
             {
                 nosUpgradeButton.text = "FULL";
-                UseLerp(nosImage, 0.999f);
+                SetFill(nosImage, 0.999f);
             }
         }
 
@@ -1502,17 +1502,17 @@ public class UpgradeCarScript : MonoBehaviour
             else if (PlayerPrefs.GetInt("upgradeAcceleration1") == 1)
             {
                 acceloUpgradeButton.text = "3000$";
-                UseLerp(acceloImage, 0.333f);
+                SetFill(acceloImage, 0.333f);
             }
             else if (PlayerPrefs.GetInt("upgradeAcceleration1") == 2)
             {
                 acceloUpgradeButton.text = "3500$";
-                UseLerp(acceloImage, 0.666f);
+                SetFill(acceloImage, 0.666f);
             }
             else if (PlayerPrefs.GetInt("upgradeAcceleration1") == 3)
             {
                 acceloUpgradeButton.text = "FULL";
-                UseLerp(acceloImage, 0.999f);
+                SetFill(acceloImage, 0.999f);
             }
 
             if (PlayerPrefs.GetInt("upgradeSpeed1") == 0)
@@ -1522,17 +1522,17 @@ public class UpgradeCarScript : MonoBehaviour
             else if (PlayerPrefs.GetInt("upgradeSpeed1") == 1)
             {
                 maxSpeedUpgradeButton.text = "2000$";
-                UseLerp(maxSpeedImage, 0.333f);
+                SetFill(maxSpeedImage, 0.333f);
             }
             else if (PlayerPrefs.GetInt("upgradeSpeed1") == 2)
             {
                 maxSpeedUpgradeButton.text = "2500$";
-                UseLerp(maxSpeedImage, 0.666f);
+                SetFill(maxSpeedImage, 0.666f);
             }
             else if (PlayerPrefs.GetInt("upgradeSpeed1") == 3)
             {
                 maxSpeedUpgradeButton.text = "FULL";
-                UseLerp(maxSpeedImage, 0.999f);
+                SetFill(maxSpeedImage, 0.999f);
             }
 
             if (PlayerPrefs.GetInt("upgradeBrake1") == 0)
@@ -1542,17 +1542,17 @@ public class UpgradeCarScript : MonoBehaviour
             else if (PlayerPrefs.GetInt("upgradeBrake1") == 1)
             {
                 brakeUpgradeButton.text = "2500$";
-                UseLerp(brakeImage, 0.333f);
+                SetFill(brakeImage, 0.333f);
             }
             else if (PlayerPrefs.GetInt("upgradeBrake1") == 2)
             {
                 brakeUpgradeButton.text = "3000$";
-                UseLerp(brakeImage, 0.666f);
+                SetFill(brakeImage, 0.666f);
             }
             else if (PlayerPrefs.GetInt("upgradeBrake1") == 3)
             {
                 brakeUpgradeButton.text = "FULL";
-                UseLerp(brakeImage, 0.999f);
+                SetFill(brakeImage, 0.999f);
             }
 
             if (PlayerPrefs.GetInt("upgradeNOS1") == 0)
@@ -1562,7 +1562,7 @@ public class UpgradeCarScript : MonoBehaviour
             else if (PlayerPrefs.GetInt("upgradeNOS1") == 1)
             {
                 nosUpgradeButton.text = "FULL";
-                UseLerp(nosImage, 0.999f);
+                SetFill(nosImage, 0.999f);
             }
         }
 
@@ -1639,17 +1639,17 @@ public class UpgradeCarScript : MonoBehaviour
             else if (PlayerPrefs.GetInt("upgradeAcceleration2") == 1)
             {
                 acceloUpgradeButton.text = "3000$";
-                UseLerp(acceloImage, 0.333f);
+                SetFill(acceloImage, 0.333f);
             }
             else if (PlayerPrefs.GetInt("upgradeAcceleration2") == 2)
             {
                 acceloUpgradeButton.text = "3500$";
-                UseLerp(acceloImage, 0.666f);
+                SetFill(acceloImage, 0.666f);
             }
             else if (PlayerPrefs.GetInt("upgradeAcceleration2") == 3)
             {
                 acceloUpgradeButton.text = "FULL";
-                UseLerp(acceloImage, 0.999f);
+                SetFill(acceloImage, 0.999f);
             }
 
             if (PlayerPrefs.GetInt("upgradeSpeed2") == 0)
@@ -1659,17 +1659,17 @@ public class UpgradeCarScript : MonoBehaviour
             else if (PlayerPrefs.GetInt("upgradeSpeed2") == 1)
             {
                 maxSpeedUpgradeButton.text = "2500$";
-                UseLerp(maxSpeedImage, 0.333f);
+                SetFill(maxSpeedImage, 0.333f);
             }
             else if (PlayerPrefs.GetInt("upgradeSpeed2") == 2)
             {
                 maxSpeedUpgradeButton.text = "3000$";
-                UseLerp(maxSpeedImage, 0.666f);
+                SetFill(maxSpeedImage, 0.666f);
             }
             else if (PlayerPrefs.GetInt("upgradeSpeed2") == 3)
             {
                 maxSpeedUpgradeButton.text = "FULL";
-                UseLerp(maxSpeedImage, 0.999f);
+                SetFill(maxSpeedImage, 0.999f);
             }
 
             if (PlayerPrefs.GetInt("upgradeBrake2") == 0)
@@ -1679,17 +1679,17 @@ public class UpgradeCarScript : MonoBehaviour
             else if (PlayerPrefs.GetInt("upgradeBrake2") == 1)
             {
                 brakeUpgradeButton.text = "3000$";
-                UseLerp(brakeImage, 0.333f);
+                SetFill(brakeImage, 0.333f);
             }
             else if (PlayerPrefs.GetInt("upgradeBrake2") == 2)
             {
                 brakeUpgradeButton.text = "3500$";
-                UseLerp(brakeImage, 0.666f);
+                SetFill(brakeImage, 0.666f);
             }
             else if (PlayerPrefs.GetInt("upgradeBrake2") == 3)
             {
                 brakeUpgradeButton.text = "FULL";
-                UseLerp(brakeImage, 0.999f);
+                SetFill(brakeImage, 0.999f);
             }
 
             if (PlayerPrefs.GetInt("upgradeNOS2") == 0)
@@ -1699,7 +1699,7 @@ public class UpgradeCarScript : MonoBehaviour
             else if (PlayerPrefs.GetInt("upgradeNOS2") == 1)
             {
                 nosUpgradeButton.text = "FULL";
-                UseLerp(nosImage, 0.999f);
+                SetFill(nosImage, 0.999f);
             }
         }
 
@@ -1776,17 +1776,17 @@ public class UpgradeCarScript : MonoBehaviour
             else if (PlayerPrefs.GetInt("upgradeAcceleration3") == 1)
             {
                 acceloUpgradeButton.text = "4000$";
-                UseLerp(acceloImage, 0.333f);
+                SetFill(acceloImage, 0.333f);
             }
             else if (PlayerPrefs.GetInt("upgradeAcceleration3") == 2)
             {
                 acceloUpgradeButton.text = "4500$";
-                UseLerp(acceloImage, 0.666f);
+                SetFill(acceloImage, 0.666f);
             }
             else if (PlayerPrefs.GetInt("upgradeAcceleration3") == 3)
             {
                 acceloUpgradeButton.text = "FULL";
-                UseLerp(acceloImage, 0.999f);
+                SetFill(acceloImage, 0.999f);
             }
 
             if (PlayerPrefs.GetInt("upgradeSpeed3") == 0)
@@ -1796,17 +1796,17 @@ public class UpgradeCarScript : MonoBehaviour
             else if (PlayerPrefs.GetInt("upgradeSpeed3") == 1)
             {
                 maxSpeedUpgradeButton.text = "3000$";
-                UseLerp(maxSpeedImage, 0.333f);
+                SetFill(maxSpeedImage, 0.333f);
             }
             else if (PlayerPrefs.GetInt("upgradeSpeed3") == 2)
             {
                 maxSpeedUpgradeButton.text = "3500$";
-                UseLerp(maxSpeedImage, 0.666f);
+                SetFill(maxSpeedImage, 0.666f);
             }
             else if (PlayerPrefs.GetInt("upgradeSpeed3") == 3)
             {
                 maxSpeedUpgradeButton.text = "FULL";
-                UseLerp(maxSpeedImage, 0.999f);
+                SetFill(maxSpeedImage, 0.999f);
             }
 
             if (PlayerPrefs.GetInt("upgradeBrake3") == 0)
@@ -1816,17 +1816,17 @@ public class UpgradeCarScript : MonoBehaviour
             else if (PlayerPrefs.GetInt("upgradeBrake3") == 1)
             {
                 brakeUpgradeButton.text = "3500$";
-                UseLerp(brakeImage, 0.333f);
+                SetFill(brakeImage, 0.333f);
             }
             else if (PlayerPrefs.GetInt("upgradeBrake3") == 2)
             {
                 brakeUpgradeButton.text = "4000$";
-                UseLerp(brakeImage, 0.666f);
+                SetFill(brakeImage, 0.666f);
             }
             else if (PlayerPrefs.GetInt("upgradeBrake3") == 3)
             {
                 brakeUpgradeButton.text = "FULL";
-                UseLerp(brakeImage, 0.999f);
+                SetFill(brakeImage, 0.999f);
             }
             
             if (PlayerPrefs.GetInt("upgradeNOS3") == 0)
@@ -1836,7 +1836,7 @@ public class UpgradeCarScript : MonoBehaviour
             else if (PlayerPrefs.GetInt("upgradeNOS3") == 1)
             {
                 nosUpgradeButton.text = "FULL";
-                UseLerp(nosImage, 0.999f);
+                SetFill(nosImage, 0.999f);
             }
         }
 
@@ -1913,17 +1913,17 @@ public class UpgradeCarScript : MonoBehaviour
             else if (PlayerPrefs.GetInt("upgradeAcceleration4") == 1)
             {
                 acceloUpgradeButton.text = "4500$";
-                UseLerp(acceloImage, 0.333f);
+                SetFill(acceloImage, 0.333f);
             }
             else if (PlayerPrefs.GetInt("upgradeAcceleration4") == 2)
             {
                 acceloUpgradeButton.text = "5000$";
-                UseLerp(acceloImage, 0.666f);
+                SetFill(acceloImage, 0.666f);
             }
             else if (PlayerPrefs.GetInt("upgradeAcceleration4") == 3)
             {
                 acceloUpgradeButton.text = "FULL";
-                UseLerp(acceloImage, 0.999f);
+                SetFill(acceloImage, 0.999f);
             }
 
             if (PlayerPrefs.GetInt("upgradeSpeed4") == 0)
@@ -1933,17 +1933,17 @@ public class UpgradeCarScript : MonoBehaviour
             else if (PlayerPrefs.GetInt("upgradeSpeed4") == 1)
             {
                 maxSpeedUpgradeButton.text = "3500$";
-                UseLerp(maxSpeedImage, 0.333f);
+                SetFill(maxSpeedImage, 0.333f);
             }
             else if (PlayerPrefs.GetInt("upgradeSpeed4") == 2)
             {
                 maxSpeedUpgradeButton.text = "4000$";
-                UseLerp(maxSpeedImage, 0.666f);
+                SetFill(maxSpeedImage, 0.666f);
             }
             else if (PlayerPrefs.GetInt("upgradeSpeed4") == 3)
             {
                 maxSpeedUpgradeButton.text = "FULL";
-                UseLerp(maxSpeedImage, 0.999f);
+                SetFill(maxSpeedImage, 0.999f);
             }
 
             if (PlayerPrefs.GetInt("upgradeBrake4") == 0)
@@ -1953,17 +1953,17 @@ public class UpgradeCarScript : MonoBehaviour
             else if (PlayerPrefs.GetInt("upgradeBrake4") == 1)
             {
                 brakeUpgradeButton.text = "4000$";
-                UseLerp(brakeImage, 0.333f);
+                SetFill(brakeImage, 0.333f);
             }
             else if (PlayerPrefs.GetInt("upgradeBrake4") == 2)
             {
                 brakeUpgradeButton.text = "4500$";
-                UseLerp(brakeImage, 0.666f);
+                SetFill(brakeImage, 0.666f);
             }
             else if (PlayerPrefs.GetInt("upgradeBrake4") == 3)
             {
                 brakeUpgradeButton.text = "FULL";
-                UseLerp(brakeImage, 0.999f);
+                SetFill(brakeImage, 0.999f);
             }
 
             if (PlayerPrefs.GetInt("upgradeNOS4") == 0)
@@ -1973,7 +1973,7 @@ public class UpgradeCarScript : MonoBehaviour
             else if (PlayerPrefs.GetInt("upgradeNOS4") == 1)
             {
                 nosUpgradeButton.text = "FULL";
-                UseLerp(nosImage, 0.999f);
+                SetFill(nosImage, 0.999f);
             }
         }
 
@@ -2050,17 +2050,17 @@ public class UpgradeCarScript : MonoBehaviour
             else if (PlayerPrefs.GetInt("upgradeAcceleration5") == 1)
             {
                 acceloUpgradeButton.text = "5000$";
-                UseLerp(acceloImage, 0.333f);
+                SetFill(acceloImage, 0.333f);
             }
             else if (PlayerPrefs.GetInt("upgradeAcceleration5") == 2)
             {
                 acceloUpgradeButton.text = "5500$";
-                UseLerp(acceloImage, 0.666f);
+                SetFill(acceloImage, 0.666f);
             }
             else if (PlayerPrefs.GetInt("upgradeAcceleration5") == 3)
             {
                 acceloUpgradeButton.text = "FULL";
-                UseLerp(acceloImage, 0.999f);
+                SetFill(acceloImage, 0.999f);
             }
 
             if (PlayerPrefs.GetInt("upgradeSpeed5") == 0)
@@ -2070,17 +2070,17 @@ public class UpgradeCarScript : MonoBehaviour
             else if (PlayerPrefs.GetInt("upgradeSpeed5") == 1)
             {
                 maxSpeedUpgradeButton.text = "4000$";
-                UseLerp(maxSpeedImage, 0.333f);
+                SetFill(maxSpeedImage, 0.333f);
             }
             else if (PlayerPrefs.GetInt("upgradeSpeed5") == 2)
             {
                 maxSpeedUpgradeButton.text = "4500$";
-                UseLerp(maxSpeedImage, 0.666f);
+                SetFill(maxSpeedImage, 0.666f);
             }
             else if (PlayerPrefs.GetInt("upgradeSpeed5") == 3)
             {
                 maxSpeedUpgradeButton.text = "FULL";
-                UseLerp(maxSpeedImage, 0.999f);
+                SetFill(maxSpeedImage, 0.999f);
             }
 
             if (PlayerPrefs.GetInt("upgradeBrake5") == 0)
@@ -2090,17 +2090,17 @@ public class UpgradeCarScript : MonoBehaviour
             else if (PlayerPrefs.GetInt("upgradeBrake5") == 1)
             {
                 brakeUpgradeButton.text = "4500$";
-                UseLerp(brakeImage, 0.333f);
+                SetFill(brakeImage, 0.333f);
             }
             else if (PlayerPrefs.GetInt("upgradeBrake5") == 2)
             {
                 brakeUpgradeButton.text = "5000$";
-                UseLerp(brakeImage, 0.666f);
+                SetFill(brakeImage, 0.666f);
             }
             else if (PlayerPrefs.GetInt("upgradeBrake5") == 3)
             {
                 brakeUpgradeButton.text = "FULL";
-                UseLerp(brakeImage, 0.999f);
+                SetFill(brakeImage, 0.999f);
             }
 
             if (PlayerPrefs.GetInt("upgradeNOS5") == 0)
@@ -2110,7 +2110,7 @@ public class UpgradeCarScript : MonoBehaviour
             else if (PlayerPrefs.GetInt("upgradeNOS5") == 1)
             {
                 nosUpgradeButton.text = "FULL";
-                UseLerp(nosImage, 0.999f);
+                SetFill(nosImage, 0.999f);
             }
         }
 
@@ -2187,17 +2187,17 @@ public class UpgradeCarScript : MonoBehaviour
             else if (PlayerPrefs.GetInt("upgradeAcceleration6") == 1)
             {
                 acceloUpgradeButton.text = "5500$";
-                UseLerp(acceloImage, 0.333f);
+                SetFill(acceloImage, 0.333f);
             }
             else if (PlayerPrefs.GetInt("upgradeAcceleration6") == 2)
             {
                 acceloUpgradeButton.text = "6000$";
-                UseLerp(acceloImage, 0.666f);
+                SetFill(acceloImage, 0.666f);
             }
             else if (PlayerPrefs.GetInt("upgradeAcceleration6") == 3)
             {
                 acceloUpgradeButton.text = "FULL";
-                UseLerp(acceloImage, 0.999f);
+                SetFill(acceloImage, 0.999f);
             }
 
             if (PlayerPrefs.GetInt("upgradeSpeed6") == 0)
@@ -2207,17 +2207,17 @@ public class UpgradeCarScript : MonoBehaviour
             else if (PlayerPrefs.GetInt("upgradeSpeed6") == 1)
             {
                 maxSpeedUpgradeButton.text = "4500$";
-                UseLerp(maxSpeedImage, 0.333f);
+                SetFill(maxSpeedImage, 0.333f);
             }
             else if (PlayerPrefs.GetInt("upgradeSpeed6") == 2)
             {
                 maxSpeedUpgradeButton.text = "5000$";
-                UseLerp(maxSpeedImage, 0.666f);
+                SetFill(maxSpeedImage, 0.666f);
             }
             else if (PlayerPrefs.GetInt("upgradeSpeed6") == 3)
             {
                 maxSpeedUpgradeButton.text = "FULL";
-                UseLerp(maxSpeedImage, 0.999f);
+                SetFill(maxSpeedImage, 0.999f);
             }
 
             if (PlayerPrefs.GetInt("upgradeBrake6") == 0)
@@ -2227,17 +2227,17 @@ public class UpgradeCarScript : MonoBehaviour
             else if (PlayerPrefs.GetInt("upgradeBrake6") == 1)
             {
                 brakeUpgradeButton.text = "5000$";
-                UseLerp(brakeImage, 0.333f);
+                SetFill(brakeImage, 0.333f);
             }
             else if (PlayerPrefs.GetInt("upgradeBrake6") == 2)
             {
                 brakeUpgradeButton.text = "5500$";
-                UseLerp(brakeImage, 0.666f);
+                SetFill(brakeImage, 0.666f);
             }
             else if (PlayerPrefs.GetInt("upgradeBrake6") == 3)
             {
                 brakeUpgradeButton.text = "FULL";
-                UseLerp(brakeImage, 0.999f);
+                SetFill(brakeImage, 0.999f);
             }
 
             if (PlayerPrefs.GetInt("upgradeNOS6") == 0)
@@ -2247,7 +2247,7 @@ public class UpgradeCarScript : MonoBehaviour
             else if (PlayerPrefs.GetInt("upgradeNOS6") == 1)
             {
                 nosUpgradeButton.text = "FULL";
-                UseLerp(nosImage, 0.999f);
+                SetFill(nosImage, 0.999f);
             }
         }
 
@@ -2324,17 +2324,17 @@ public class UpgradeCarScript : MonoBehaviour
             else if (PlayerPrefs.GetInt("upgradeAcceleration7") == 1)
             {
                 acceloUpgradeButton.text = "5500$";
-                UseLerp(acceloImage, 0.333f);
+                SetFill(acceloImage, 0.333f);
             }
             else if (PlayerPrefs.GetInt("upgradeAcceleration7") == 2)
             {
                 acceloUpgradeButton.text = "6000$";
-                UseLerp(acceloImage, 0.666f);
+                SetFill(acceloImage, 0.666f);
             }
             else if (PlayerPrefs.GetInt("upgradeAcceleration7") == 3)
             {
                 acceloUpgradeButton.text = "FULL";
-                UseLerp(acceloImage, 0.999f);
+                SetFill(acceloImage, 0.999f);
             }
 
             if (PlayerPrefs.GetInt("upgradeSpeed7") == 0)
@@ -2344,17 +2344,17 @@ public class UpgradeCarScript : MonoBehaviour
             else if (PlayerPrefs.GetInt("upgradeSpeed7") == 1)
             {
                 maxSpeedUpgradeButton.text = "5000$";
-                UseLerp(maxSpeedImage, 0.333f);
+                SetFill(maxSpeedImage, 0.333f);
             }
             else if (PlayerPrefs.GetInt("upgradeSpeed7") == 2)
             {
                 maxSpeedUpgradeButton.text = "5500$";
-                UseLerp(maxSpeedImage, 0.666f);
+                SetFill(maxSpeedImage, 0.666f);
             }
             else if (PlayerPrefs.GetInt("upgradeSpeed7") == 3)
             {
                 maxSpeedUpgradeButton.text = "FULL";
-                UseLerp(maxSpeedImage, 0.999f);
+                SetFill(maxSpeedImage, 0.999f);
             }
 
             if (PlayerPrefs.GetInt("upgradeBrake7") == 0)
@@ -2364,17 +2364,17 @@ public class UpgradeCarScript : MonoBehaviour
             else if (PlayerPrefs.GetInt("upgradeBrake7") == 1)
             {
                 brakeUpgradeButton.text = "5500$";
-                UseLerp(brakeImage, 0.333f);
+                SetFill(brakeImage, 0.333f);
             }
             else if (PlayerPrefs.GetInt("upgradeBrake7") == 2)
             {
                 brakeUpgradeButton.text = "6000$";
-                UseLerp(brakeImage, 0.666f);
+                SetFill(brakeImage, 0.666f);
             }
             else if (PlayerPrefs.GetInt("upgradeBrake7") == 3)
             {
                 brakeUpgradeButton.text = "FULL";
-                UseLerp(brakeImage, 0.999f);
+                SetFill(brakeImage, 0.999f);
             }
 
             if (PlayerPrefs.GetInt("upgradeNOS7") == 0)
@@ -2384,7 +2384,7 @@ public class UpgradeCarScript : MonoBehaviour
             else if (PlayerPrefs.GetInt("upgradeNOS7") == 1)
             {
                 nosUpgradeButton.text = "FULL";
-                UseLerp(nosImage, 0.999f);
+                SetFill(nosImage, 0.999f);
             }
         }
     }
@@ -2393,7 +2393,7 @@ public class UpgradeCarScript : MonoBehaviour
     /// Assigns the fill in one step; nothing is blended over frames. Image keeps the value within
     /// 0..1.
     /// </summary>
-    public void UseLerp(Image image, float percent)
+    public void SetFill(Image image, float percent)
     {
         image.fillAmount = percent;
     }
