@@ -13,7 +13,7 @@ public class LoadTargetScene : MonoBehaviour
     {
         if (num == -1)  //random level
         {
-            numm = num;
+            sceneIndex = num;
             StartCoroutine(LoadSelectedMap());
         }
         else if(num==0)
@@ -31,7 +31,7 @@ public class LoadTargetScene : MonoBehaviour
     }
 
     public SelectMap selecedMap;
-    private int numm;
+    private int sceneIndex;
     IEnumerator LoadSelectedMap()
     {
         // The button is disabled from the tap until half a second after the load, so that a second
@@ -40,8 +40,8 @@ public class LoadTargetScene : MonoBehaviour
         yield return new WaitForSeconds(1);
         StartCoroutine(OnIntercactable());
         // The index is read after the delay, so a map selected during that second is still used.
-        numm = selecedMap.selecetMap;
-        LoadingScreenManager.LoadScene(numm);
+        sceneIndex = selecedMap.selecetMap;
+        LoadingScreenManager.LoadScene(sceneIndex);
 
     }
 

@@ -16,7 +16,7 @@ public class SmoothFollow : MonoBehaviour
 	/// </summary>
 	public float heightDamping = 2.0f;
 	public float rotationDamping = 3.0f;
-    RCC_CarControllerV3 carSpeed;
+    RCC_CarControllerV3 carController;
     //camera damping
     public int lerpSpeed = 10;
 	//opsions
@@ -52,7 +52,7 @@ public class SmoothFollow : MonoBehaviour
         	{
 	        	lookBackTarget = GameObject.FindGameObjectsWithTag("door")[i].transform;
 	        	// target must already be set here, or GetComponent throws.
-	        	carSpeed = target.GetComponent<RCC_CarControllerV3>();
+	        	carController = target.GetComponent<RCC_CarControllerV3>();
         	}
         }
     }

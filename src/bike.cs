@@ -4,7 +4,7 @@ using UnityEngine;
 /// A and D lean the front joints and yaw the body. W and S spin the wheels.
 /// </summary>
 public class bike : MonoBehaviour {
-	Vector3 sttart;
+	Vector3 startAngles;
 	public float jointdeger;
 
 	Vector3 cam;
@@ -18,7 +18,7 @@ public class bike : MonoBehaviour {
     // Use this for initialization
      void Start() {
 		jointdeger = 30 ;
-		sttart = Mesh.transform.localEulerAngles;
+		startAngles = Mesh.transform.localEulerAngles;
 		// Raises the wheels' spin cap above the Rigidbody default of 7 rad/s.
 		ArkaTeker.GetComponent<Rigidbody>().maxAngularVelocity = 100;
 		OnTeker1.GetComponent<Rigidbody>().maxAngularVelocity = 100;
